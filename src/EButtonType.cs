@@ -16,5 +16,9 @@ namespace Seldanor.MotionPlat
         EndInput = 1 << 4,
         Skip = 1 << 5, //产品点右侧新增跳过确认按钮
         Recheck = 1 << 6,
+        OkCancel = Ok | Cancel,
+        ResetNextEnd = Retry | EndInput,
+        SkipEndInput = Skip | EndInput,
+        SkipRetryOK = Skip | Retry,
     }
 }

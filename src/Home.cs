@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using NPOI.Util;
 using Seldanor.Controls;
 using Seldanor.DataAccess;
-using Seldanor.DataAccess.Dao;
 using Seldanor.Framework;
 using Seldanor.Motion;
 using Seldanor.MotionPlat.Commom;

@@ -1,3 +1,5 @@
+using Seldanor.Controls;
+
 namespace Seldanor.MotionPlat
 {
     partial class MonitorConfig

@@ -11,6 +11,8 @@ namespace Seldanor.MotionPlat.Commom
         //XYY
         public static string LoadX = "LoadX";
         public static string LoadY = "LoadY";
+        public static string LoadY1 = "LoadY1";
+        public static string LoadY2 = "LoadY2";
         public static string TurnoverX = "TurnoverX";
         //XYZ
         public static string TurnoverY = "TurnoverY";
@@ -42,6 +44,7 @@ namespace Seldanor.MotionPlat.Commom
         public static string NozzleR9 = "NozzleR9";
 
 
+        public static string StockZ = "StockZ";
         //上料 Z轴 对应顺序
         public static string StockZ1 = "StockZ1";
         public static string StockZ2 = "StockZ2";

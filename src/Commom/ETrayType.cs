@@ -38,6 +38,12 @@ namespace Seldanor.MotionPlat.Commom
         /// <summary>
         /// 抓取料盘
         /// </summary>
-        Grab = 6
+        Grab = 6,
+
+        Empty1 = 7,
+
+        Empty2 = 8,
+
+        Multi = 9
     }
 }

@@ -33,6 +33,16 @@ public class Ops
         // SysParameter row to read.
         InitDb();
         SysConfigParam.Init();
+        // The trays are 16 x 16 slots; the grab tray holds the 8 x 8 grab positions over a tray
+        // and the nozzle tray the four nozzles.
+        GlobalTray.InputTray ??= new RsTray(16, 16);
+        GlobalTray.OkTary ??= new RsTray(16, 16);
+        GlobalTray.NgTray ??= new RsTray(16, 16);
+        GlobalTray.RetestTray ??= new RsTray(16, 16);
+        GlobalTray.GrrTray ??= new RsTray(16, 16);
+        GlobalTray.EmptyTray ??= new RsTray(16, 16);
+        GlobalTray.GrabTray ??= new RsTray(8, 8);
+        GlobalTray.NozzleTray ??= new RsTray(1, 4);
         var initAlarmFlag = 0;
         if (!GlobalVar.VirtualAxis)
         {
@@ -223,13 +233,13 @@ public class Ops
     /// </summary>
     public static List<IAxis> AxiesAlarm(params IAxis[] axies)
     {
-        ErrorCode ret = ErrorCode.None;
+        ErrorCode ret = ErrorCode.Success;
         bool isAlarm = false;
         List<IAxis> alarms = new List<IAxis>();
         foreach (var axis in axies)
         {
             ret = axis.GetAlarmStatus(ref isAlarm);
-            if (ret == ErrorCode.None)
+            if (ret == ErrorCode.Success)
             {
                 if (isAlarm) alarms.Add(axis);
             }
@@ -284,7 +294,7 @@ public class Ops
     /// </summary>
     public static bool IsArrived(params string[] axies)
     {
-        ErrorCode ret = ErrorCode.None;
+        ErrorCode ret = ErrorCode.Success;
         bool arrived = false;
         foreach (var s in axies)
         {
@@ -305,7 +315,7 @@ public class Ops
 
     public static bool IsArrived(params IAxis[] axies)
     {
-        ErrorCode ret = ErrorCode.None;
+        ErrorCode ret = ErrorCode.Success;
         bool arrived = false;
         foreach (var axis in axies)
         {
@@ -573,11 +583,11 @@ public class Ops
     /// </summary>
     public static bool Go(IAxis axis, double targetPos, int speedPercent = 0)
     {
-        ErrorCode ret = ErrorCode.None;
+        ErrorCode ret = ErrorCode.Success;
         if (speedPercent == 0) speedPercent = GlobalVar.WholeSpeed;
         ret = axis.MovePos(targetPos, speedPercent);
 
-        if (ret == ErrorCode.None||GlobalVar.VirtualAxis)
+        if (ret == ErrorCode.Success||GlobalVar.VirtualAxis)
         {
             return true;
         }

@@ -151,7 +151,7 @@ public class PositionHelper
                 if (rt == EButtonType.Ok)
                 {
                     var ret = AxisControl.GetAxis(tag).MovePos(newPos, speed);
-                    if (ret > ErrorCode.None)
+                    if (ret > ErrorCode.Success)
                     {
                         Msgbox.ShowDialog(EButtonType.Ok, $"axis {tag} move fail {ret}", "move", true);
                     }

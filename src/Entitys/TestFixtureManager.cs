@@ -22,6 +22,7 @@ namespace Seldanor.MotionPlat.Entitys
             {
                 testFixtures[i - 1] = new TestFixture();
                 testFixtures[i - 1].Index = i;
+                testFixtures[i - 1].Enable = SysConfigParam.GetValue<bool>($"EnableTC{i}");
             }
 
             serverSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);

@@ -57,7 +57,22 @@ namespace Seldanor.MotionPlat.Flow
             return result;
         }
 
-     
+        /// <summary>
+        /// 吸嘴Z轴名, 序号从1开始
+        /// </summary>
+        public static string GetAxisZName(int nozzleIndex)
+        {
+            return $"NozzleZ{nozzleIndex}";
+        }
+
+        /// <summary>
+        /// 吸嘴R轴名, 序号从1开始
+        /// </summary>
+        public static string GetAxisRName(int nozzleIndex)
+        {
+            return $"NozzleR{nozzleIndex}";
+        }
+
         /// <summary>
         /// 上料X轴
         /// </summary>

@@ -43,7 +43,7 @@ namespace Seldanor.MotionPlat.Flow
         private bool stop = true;
         private bool run = true;
 
-        private ErrorCode errCode = ErrorCode.OK;
+        private ErrorCode errCode = ErrorCode.Success;
 
         private TraySlot slot = null;
 
@@ -101,11 +101,11 @@ namespace Seldanor.MotionPlat.Flow
                         case EDischargeFlowStep.等待启动:
                             // Blocks the flow thread until the operator answers; Cancel stops the
                             // machine and the step repeats on the next start.
-                            EButtonType okORcancle = Msgbox.ShowDialog(EButtonType.OkCancle, "请确认 LOT信息\r\n信息正确 选择OK\r\n信息错误退出重写 选择Cancel");
+                            EButtonType okORcancle = Msgbox.ShowDialog(EButtonType.OkCancel, "请确认 LOT信息\r\n信息正确 选择OK\r\n信息错误退出重写 选择Cancel");
 
                             if (okORcancle == EButtonType.Ok)
                             {
-                                okORcancle = Msgbox.ShowDialog(EButtonType.OkCancle, "是否清除之前数据?\r\n清除点击OK\r\n不清楚点击Cancel");
+                                okORcancle = Msgbox.ShowDialog(EButtonType.OkCancel, "是否清除之前数据?\r\n清除点击OK\r\n不清楚点击Cancel");
                                 if (okORcancle == EButtonType.Ok)
                                 {
                                     // Clearing old data resets all six fixtures and marks the NG,
@@ -321,7 +321,7 @@ namespace Seldanor.MotionPlat.Flow
                             break;
 
                         case EDischargeFlowStep.等待到治具取料等待位:
-                            if (Ops.IsStop(new string[] { AxisName.LoadX, AxisName.LoadY1, AxisName.LoadY2 }))
+                            if (Ops.IsStop(new string[] { AxisAlias.LoadX, AxisAlias.LoadY1, AxisAlias.LoadY2 }))
                             {
                                 AxisPosPrint.PrintXY1Y2CurrentPos("轴loadx,loady1,loady2已停止运动,", GetClassName());
                                 // If the axes stopped short of the target the move is issued again
@@ -499,7 +499,7 @@ namespace Seldanor.MotionPlat.Flow
                             }
                             break;
                         case EDischargeFlowStep.等待工作完成到安全位:
-                            if (Ops.IsStop(new string[] { AxisName.LoadX, AxisName.LoadY1, AxisName.LoadY2 }))
+                            if (Ops.IsStop(new string[] { AxisAlias.LoadX, AxisAlias.LoadY1, AxisAlias.LoadY2 }))
                             {
                                 AxisPosPrint.PrintXY1Y2CurrentPos("运动已停止,", GetClassName());
                                 if (AxisArrived.LoadXY1Y2IsArrived(targetPosition.X, targetPosition.Y1, targetPosition.Y2))
@@ -596,7 +596,7 @@ namespace Seldanor.MotionPlat.Flow
         /// <returns></returns>
         public bool XYCanGoLocalArea()
         {
-            double tcurPos = Ops.GetCurPosition(Seldanor.Motion.AxisName.TurnoverY);
+            double tcurPos = Ops.GetCurPosition(AxisAlias.TurnoverY);
             // Returns false when TurnoverY is more than 0.5 below the configured TurnoverDumpY.
             if ((tcurPos - SysConfigParam.GetValue<double>("TurnoverDumpY")) < -0.5) return false; //XY1放料缓冲位以下
             return true;

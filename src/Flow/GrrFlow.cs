@@ -1,9 +1,7 @@
 using Seldanor.Camera;
 using Seldanor.Controls;
 using Seldanor.Framework;
-using Seldanor.Framework.SecsGem;
 using Seldanor.MotionPlat.Commom;
-using Seldanor.MotionPlat.Device;
 using Seldanor.MotionPlat.Entitys;
 using Seldanor.MotionPlat.Flow;
 using Seldanor.MotionPlat.Properties;
@@ -70,7 +68,7 @@ namespace Seldanor.MotionPlat.Flow
         /// <summary>
         /// 错误代码
         /// </summary>
-        ErrorCode errCode = ErrorCode.正常;
+        ErrorCode errCode = ErrorCode.Success;
         /// <summary>
         /// 精取料到的盘
         /// </summary>
@@ -243,7 +241,7 @@ namespace Seldanor.MotionPlat.Flow
                         // Finds the first Grr tray slot still marked NoProduct. Judging by the
                         // later status changes, NoProduct here means a slot that still holds an
                         // untaken part; taking a part from a slot marks it HasProduct.
-                        this.curTakeSlot = GlobalTray.GrrTray.GetSlot(ESlotStatus.NoProduct, false);
+                        this.curTakeSlot = GlobalTray.GrrTray.GetSlot(ESlotStatus.Empty, false);
                         if (curTakeSlot != null)
                         {
                             this.curTakeSlotPoint = TrayRunPointManager.GetSlotPoint(ETrayType.Grr, curTakeSlot.Index);
@@ -266,7 +264,7 @@ namespace Seldanor.MotionPlat.Flow
                         {
                             // When no slot is found, the Grab tray is reset, not the Grr tray. The
                             // step stays the same, so the search runs again on the next pass.
-                            GlobalTray.GrabTray.ChangeStatus(ESlotStatus.NoProduct);
+                            GlobalTray.GrabTray.ChangeStatus(ESlotStatus.Empty);
                         }
                         break;
                     case EGrrFlowStep.等待到料仓拍照位上方:
@@ -365,7 +363,7 @@ namespace Seldanor.MotionPlat.Flow
                         // Only a normal error code advances the step. On any other code the move
                         // is retried on the next pass.
                         errCode = AxisControl.GetAxis(string.Format("NozzleZ{0}", curTakeNozzle.NozzleIndex)).MovePos(targetPosition.NozzleZ, GlobalVar.WholeSpeed);
-                        if (errCode == ErrorCode.正常)
+                        if (errCode == ErrorCode.Success)
                         {
                             logInfo = GetClassName() + "到料仓取料位下方";
                             MessageQueue.Instance.Insert(logInfo);
@@ -424,7 +422,7 @@ namespace Seldanor.MotionPlat.Flow
                             // to the same slot at the end.
                             curTakeNozzle.Product.FromSlotIndex = curTakeSlot.Index;
                             curTakeNozzle.Status = ENozzleStatus.ToTest;
-                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.NoProduct);
+                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.Empty);
                             GlobalTray.GrrTray.ChangeStatus(curTakeSlot.Index, ESlotStatus.HasProduct);
                             
                             logInfo = String.Format("{0}料仓{1}号穴位取料完成真空检测OK,产品SN:{2}被吸嘴{3}取走", GetClassName(),  curTakeSlot.Index,curTakeNozzle.Product.SN, curTakeNozzle.NozzleIndex);
@@ -629,7 +627,7 @@ namespace Seldanor.MotionPlat.Flow
                             // After this the fixture counts as empty and can take the next waiting
                             // part.
                             curFixture.Clear();
-                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.NoProduct);//托盘清空对应料位
+                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.Empty);//托盘清空对应料位
 
                             //计算本产品已测试的次数
                             if (GlobalVar.TestMode == "GRR")
@@ -1026,7 +1024,7 @@ namespace Seldanor.MotionPlat.Flow
                             // Marks the slot as filled again, using the same NoProduct value the
                             // pick search looks for. A returned slot can therefore be chosen again
                             // if picking resumes.
-                            GlobalTray.GrrTray.ChangeStatus(curDumpSlot.Index, ESlotStatus.NoProduct);
+                            GlobalTray.GrrTray.ChangeStatus(curDumpSlot.Index, ESlotStatus.Empty);
                             curDumpNozzle.Clear();//吸嘴托盘放入料仓，没有产品了
                             flowStep = EGrrFlowStep.判断是否需要放料到料仓;
                         }

@@ -396,7 +396,7 @@ namespace Seldanor.MotionPlat.Flow
             bool isAlarm = false;
             foreach (var item in all)
             {
-                item.GetAlarmStatus(out isAlarm);
+                item.GetAlarmStatus(ref isAlarm);
                 if (isAlarm)
                 {
                     list.Add(item.Config.AxisName);

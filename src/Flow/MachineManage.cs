@@ -1,5 +1,4 @@
 using Seldanor.MotionPlat.Entitys;
-using Seldanor.MotionPlat.Forms;
 
 namespace Seldanor.MotionPlat.Flow
 {

@@ -163,7 +163,7 @@ namespace Seldanor.MotionPlat.Flow
                 case EMonitorButtonStep.ResetButtonPressed:
                     // Reset only starts homing when the machine has never homed; in other states
                     // it does nothing but wait for release.
-                    if (MachineManage.Instance.MachineStatus == EMachineStatus.None ||
+                    if (MachineManage.Instance.MachineStatus == EMachineStatus.NotInit ||
                         MachineManage.Instance.MachineStatus == EMachineStatus.NotHomed)//未回零时回零
                     {
                         HomeFlow.Instance.StartGoHome();

@@ -225,5 +225,4 @@ namespace Seldanor.MotionPlat.Flow
             } while (true);
         }
     }
-    enum EStockCheckStep { Input料仓是否就绪, Pass料仓是否就绪, Fail料仓是否就绪 }
 }

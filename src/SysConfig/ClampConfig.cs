@@ -1,12 +1,9 @@
 using Seldanor.Controls;
-using Seldanor.MotionPlat.Station;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.Framework;
 using Seldanor.Motion;
 using System;
 using System.Windows.Forms;
-using Seldanor.Core.Utilities;
-using Seldanor.MotionPlat.Manage;
 
 namespace Seldanor.MotionPlat.SysConfig
 {

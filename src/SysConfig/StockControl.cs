@@ -1,14 +1,5 @@
-using static Seldanor.MotionPlat.Commom.Cylinders;
-using static Seldanor.MotionPlat.Commom.Motors;
-using static Seldanor.MotionPlat.Commom.Points;
-using static Seldanor.MotionPlat.Commom.Sensors;
-using static Seldanor.MotionPlat.MainForm;
-using static Seldanor.MotionPlat.Operation.AutoRunModule.FlowTray;
-using Seldanor.Commom;
 using Seldanor.Framework;
-using Seldanor.Motion.Controller.KTC;
 using Seldanor.MotionPlat.Commom;
-using Seldanor.MotionPlat.Operation.StorageModule;
 using System;
 using System.Drawing;
 using System.Threading;

@@ -83,7 +83,7 @@ namespace Seldanor.MotionPlat.Entitys.Trays
                     // it.
                     if (item["status"].ToString() == "1")
                     {
-                        Commom.GlobalTray.GetTray(trayType).ChangeStatus(int.Parse(item["slotindex"].ToString()), Controls.ESlotStatus.Normal);
+                        Commom.GlobalTray.GetTray(trayType).ChangeStatus(int.Parse(item["slotindex"].ToString()), Controls.ESlotStatus.Ok);
                     }
                     else
                     {

@@ -3,7 +3,6 @@ using Seldanor.MotionPlat.Commom;
 using System;
 using System.Diagnostics;
 using System.Threading;
-using Operator = Seldanor.Motion.Operator;
 namespace Seldanor.MotionPlat.Flow.Common
 {
     /// <summary>
@@ -51,8 +50,8 @@ namespace Seldanor.MotionPlat.Flow.Common
             sw.Start();
             while (sw.ElapsedMilliseconds <3000)
             {
-                var curPosition = Ops.GetCurPosition($"{nameof(AxisName.StockZ)}{stockIndex}");
-                if (Math.Abs(stockZ - curPosition) < AxisControl.GetAxis($"{nameof(AxisName.StockZ)}{stockIndex}").Config.Tolerance)
+                var curPosition = Ops.GetCurPosition($"{nameof(AxisAlias.StockZ)}{stockIndex}");
+                if (Math.Abs(stockZ - curPosition) < AxisControl.GetAxis($"{nameof(AxisAlias.StockZ)}{stockIndex}").Config.Tolerance)
                 {
                     sw.Stop();
                     return true;

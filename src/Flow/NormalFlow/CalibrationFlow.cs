@@ -48,7 +48,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         private ECalibrationFlowStep step = ECalibrationFlowStep.到取印尼位上方;
         private ECalibrationCheckFlowStep checkStep = ECalibrationCheckFlowStep.到拍照位;
         private TargetPosition targetPos = new TargetPosition();
-        private ErrorCode errCode = ErrorCode.SUCCESS;
+        private ErrorCode errCode = ErrorCode.Success;
         private string logInfo = string.Empty;
         private bool isCheck = false;//是否正在进行校正检查
 

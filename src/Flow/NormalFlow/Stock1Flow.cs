@@ -1,4 +1,3 @@
-using Operator = Seldanor.Motion.Operator;
 using Seldanor.Motion;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;
@@ -73,7 +72,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                                 // The tray is clamped before returning, so the stack is held in
                                 // place once Ready is reported.
                                 HoldTray();
-                                GlobalTray.OkTary.ChangeStatus(Controls.ESlotStatus.黄色);
+                                GlobalTray.OkTary.ChangeStatus(Controls.ESlotStatus.Empty);
                                 MessageQueue.Instance.Insert("Ok料盘准备就绪");
                                 return;
                             }

@@ -1,4 +1,3 @@
-using Operator = Seldanor.Motion.Operator;
 using Seldanor.Motion;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;
@@ -69,7 +68,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                                 Status = EStockStatus.Ready;
                                 MessageQueue.Instance.Insert("ready");
                                 HoldTray();
-                                GlobalTray.InputTray.ChangeStatus(Controls.ESlotStatus.蓝色);
+                                GlobalTray.InputTray.ChangeStatus(Controls.ESlotStatus.HasProduct);
                                 return;
                             }
                             else
@@ -89,7 +88,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                                 logInfo = GetClassName() + string.Format("当前层:{0}检测到料盘", GetCurrentLayer());
                                 MessageQueue.Instance.Insert(logInfo);
                                 HoldTray();
-                                GlobalTray.InputTray.ChangeStatus(Controls.ESlotStatus.蓝色);
+                                GlobalTray.InputTray.ChangeStatus(Controls.ESlotStatus.HasProduct);
                                 Status = EStockStatus.Ready;
                                 MessageQueue.Instance.Insert("ready");
                                 return;

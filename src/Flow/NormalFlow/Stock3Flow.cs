@@ -1,4 +1,3 @@
-using Operator = Seldanor.Motion.Operator;
 using Seldanor.Motion;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;

@@ -1,7 +1,6 @@
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;
 using Seldanor.Motion;
-using Operator = Seldanor.Motion.Operator;
 using System.Diagnostics;
 using Seldanor.MotionPlat.Module;
 using System.Windows.Forms;

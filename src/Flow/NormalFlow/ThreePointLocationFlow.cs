@@ -35,7 +35,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         private bool stop = false;
 
         TargetPosition targetPos = new TargetPosition();
-        ErrorCode errCode = ErrorCode.Succeed;
+        ErrorCode errCode = ErrorCode.Success;
 
         private string logInfo = string.Empty;
 

@@ -4,7 +4,6 @@ using Seldanor.MotionPlat.Entitys;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.Motion;
 using Seldanor.Camera;
-using Seldanor.MotionPlat.Commom.FormMode;
 
 
 namespace Seldanor.MotionPlat.Flow.SafePosFlow
@@ -22,7 +21,7 @@ namespace Seldanor.MotionPlat.Flow.SafePosFlow
 
         protected string logInfo = string.Empty;    //记录外部所需要的运动信息
 
-        protected ErrorCode errCode = ErrorCode.OK;
+        protected ErrorCode errCode = ErrorCode.Success;
 
         private AlarmEntity alarmEntity = null;
 
@@ -82,7 +81,7 @@ namespace Seldanor.MotionPlat.Flow.SafePosFlow
                         case EDischargeModuleGoSafePosFlowStep.等待运动到安全位:
                             // With virtual axes the stop check is bypassed and the fixed delay
                             // after the move command stands in for the travel time.
-                            if (Ops.IsStop(new string[] { AxisName.LoadX, AxisName.LoadY1, AxisName.LoadY2 }) || GlobalVar.VirtualAxis)
+                            if (Ops.IsStop(new string[] { AxisAlias.LoadX, AxisAlias.LoadY1, AxisAlias.LoadY2 }) || GlobalVar.VirtualAxis)
                             {
                                 logInfo = GetClassName() + "已运动到安全位";
                                 MessageQueue.Instance.Insert(logInfo);

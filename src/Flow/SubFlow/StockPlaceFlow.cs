@@ -180,7 +180,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                             MessageQueue.Instance.Insert(logstr);
                             // The slot is marked filled only after the nozzle is seen empty, so
                             // the tray state is never ahead of the part.
-                            tray.ChangeStatus(traySlot.Index, ESlotStatus.有料);
+                            tray.ChangeStatus(traySlot.Index, ESlotStatus.HasProduct);
                             nozzle.Product.ToString();
                             // Clearing the nozzle drops its product record, so anything needed
                             // from it must be read before this line.

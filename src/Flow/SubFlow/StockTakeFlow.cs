@@ -177,10 +177,10 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                             nozzle.Status = ENozzleStatus.ToTest;
                             // Nozzle and input-tray status are changed together so the part is
                             // never counted in both places.
-                            GlobalTray.NozzleTray.ChangeStatus(nozzle.NozzleIndex, ESlotStatus.有料);
+                            GlobalTray.NozzleTray.ChangeStatus(nozzle.NozzleIndex, ESlotStatus.HasProduct);
                             // The input tray is marked empty even when the slot came from the Grr
                             // tray.
-                            GlobalTray.InputTray.ChangeStatus(traySlot.Index, ESlotStatus.无料);
+                            GlobalTray.InputTray.ChangeStatus(traySlot.Index, ESlotStatus.Empty);
                             logstr = string.Format("{0} from r{1}c{2} 穴位索引:{3} 产品：{4}被吸嘴{5}取料完成,",
                                                 GetClassName(), traySlot.Row + 1, traySlot.Column + 1, traySlot.Index, nozzle.Product.SN, nozzle.NozzleIndex);
                             MessageQueue.Instance.Insert(logstr);

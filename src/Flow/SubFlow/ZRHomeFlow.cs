@@ -1,6 +1,6 @@
 using Seldanor.Controls;
 using Seldanor.Framework;
-
+using Seldanor.MotionPlat.Commom;
 
 namespace Seldanor.MotionPlat.Flow.SubFlow
 {
@@ -51,8 +51,8 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                     case EZRHomeFlowStep.WaitHomed:
                         // The loop waits for both home statuses to read Success; a homing failure
                         // keeps it polling with no way out.
-                        if (AxisControl.GetAxis(AxisControl.GetAxisZName(homeIndex)).HomeStatus == Motion.EHomeStatus.Success
-                            && AxisControl.GetAxis(AxisControl.GetAxisRName(homeIndex)).HomeStatus == Motion.EHomeStatus.Success)
+                        if (AxisControl.GetAxis(AxisControl.GetAxisZName(homeIndex)).HomeStatus == Motion.EHomeStatus.HomeSuccess
+                            && AxisControl.GetAxis(AxisControl.GetAxisRName(homeIndex)).HomeStatus == Motion.EHomeStatus.HomeSuccess)
                         {
                             step = EZRHomeFlowStep.GoStartPos;
                         }

@@ -1,0 +1,55 @@
+using Seldanor.Framework;
+using Seldanor.MotionPlat.Commom;
+using System.Threading;
+
+namespace Seldanor.MotionPlat.Module
+{
+    /// <summary>
+    /// 料盘搬运模块: 上下气缸和吸料盘真空
+    /// </summary>
+    public static class TakeTrayModule
+    {
+        public static void CylinderGoDown(string className)
+        {
+            Ops.Off("料盘搬运气缸上");
+            Ops.On("料盘搬运气缸下");
+            MessageQueue.Instance.Insert(className + "料盘搬运气缸下");
+        }
+
+        public static void CylinderGoUp(string className)
+        {
+            Ops.Off("料盘搬运气缸下");
+            Ops.On("料盘搬运气缸上");
+            MessageQueue.Instance.Insert(className + "料盘搬运气缸上");
+        }
+
+        /// <summary>
+        /// 打开: 真空吸料盘; 关闭: 关真空吸, 真空破放下料盘
+        /// </summary>
+        public static void VacOperation(EIoOperate operate, string className)
+        {
+            if (operate == EIoOperate.Open)
+            {
+                Ops.Off("料盘搬运真空破");
+                Ops.On("料盘搬运真空吸");
+                Thread.Sleep(GlobalVar.TakeTrayVacOpenTime);
+            }
+            else
+            {
+                Ops.Off("料盘搬运真空吸");
+                Ops.On("料盘搬运真空破");
+                Thread.Sleep(GlobalVar.TakeTrayVacBreakTime);
+                Ops.Off("料盘搬运真空破");
+            }
+            MessageQueue.Instance.Insert($"{className}搬运料盘真空 {operate}");
+        }
+
+        /// <summary>
+        /// 搬运吸盘真空检测到料盘
+        /// </summary>
+        public static bool HasTray()
+        {
+            return Ops.IsOn("料盘搬运真空检测");
+        }
+    }
+}
