@@ -24,32 +24,31 @@ namespace Seldanor.MotionPlat.Module
         }
 
         /// <summary>
-        /// 打开: 真空吸料盘; 关闭: 关真空吸, 真空破放下料盘
+        /// 打开: 真空吸住料盘; 关闭: 放下料盘
         /// </summary>
         public static void VacOperation(EIoOperate operate, string className)
         {
             if (operate == EIoOperate.Open)
             {
-                Ops.Off("料盘搬运真空破");
-                Ops.On("料盘搬运真空吸");
+                Ops.Off("料盘真空关");
+                Ops.On("料盘真空开");
                 Thread.Sleep(GlobalVar.TakeTrayVacOpenTime);
             }
             else
             {
-                Ops.Off("料盘搬运真空吸");
-                Ops.On("料盘搬运真空破");
+                Ops.Off("料盘真空开");
+                Ops.On("料盘真空关");
                 Thread.Sleep(GlobalVar.TakeTrayVacBreakTime);
-                Ops.Off("料盘搬运真空破");
             }
             MessageQueue.Instance.Insert($"{className}搬运料盘真空 {operate}");
         }
 
         /// <summary>
-        /// 搬运吸盘真空检测到料盘
+        /// 料盘真空检测到料盘
         /// </summary>
         public static bool HasTray()
         {
-            return Ops.IsOn("料盘搬运真空检测");
+            return Ops.IsOn("料盘真空");
         }
     }
 }
