@@ -64,6 +64,7 @@ namespace Seldanor.MotionPlat.Tests
 
         public static void EnsureHomed()
         {
+            var started = Home;
             if (MachineManage.Instance.MachineStatus == EMachineStatus.Homed) return;
             Commom.Ops.GoHome();
             WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Homed, 60);

@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Seldanor.Framework;
+using Seldanor.MotionPlat.Commom;
+using Seldanor.MotionPlat.Entitys;
+using Seldanor.MotionPlat.Flow;
+using Xunit;
+
+namespace Seldanor.MotionPlat.Tests
+{
+    /// <summary>
+    /// The program's start: its parameters, its fixtures and the home page's panel buttons.
+    /// </summary>
+    public class ProgramTests
+    {
+        [Fact]
+        public void StartCreatesTheParameterRowsWithTheirDefaultsAndKeepsSavedValuesOverARestart()
+        {
+            var home = TheProgram.Home;
+            // [ParameterInit] rows are made by Ops.InitDb with the attribute's default.
+            Assert.True(GlobalVar.DisableBuzzer);
+            // Every start resets the virtual bar code.
+            Assert.False(GlobalVar.EnableVirtuleBarCode);
+
+            SysConfigParam.Update(nameof(GlobalVar.WholeSpeed), "35", "");
+            SysConfigParam.Init();
+
+            Assert.Equal(35, GlobalVar.WholeSpeed);
+            SysConfigParam.Update(nameof(GlobalVar.WholeSpeed), "50", "");
+        }
+
+        [Fact]
+        public void AFixtureSwitchedOffInTheSettingsIsLeftOutOfTheEnabledFixtures()
+        {
+            SysConfigParam.Update(nameof(GlobalVar.EnableTC4), "False", "");
+            try
+            {
+                var manager = (TestFixtureManager)Activator.CreateInstance(typeof(TestFixtureManager), true);
+
+                Assert.Equal(new[] { 1, 2, 3, 5, 6 }, manager.GetEnableFixtureList().Select(f => f.Index).OrderBy(i => i));
+            }
+            finally
+            {
+                SysConfigParam.Update(nameof(GlobalVar.EnableTC4), "True", "");
+            }
+        }
+
+        [Fact]
+        public void TheHomePageStartPressStartsTheRunFromHomedAndCancellingTheLotStopsIt()
+        {
+            TheProgram.EnsureHomed();
+            var start = TheProgram.Invoke(() => (Button)ActiveForms.Get("FormMain").Controls.Find("btnStart", true)[0]);
+
+            Press(start, "OnMouseDown");
+            Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Working, 10));
+            Press(start, "OnMouseUp");
+            // The automatic run first asks the operator to confirm the lot.
+            Assert.True(TheProgram.Answer<FrmDialog>("btnCancel"));
+
+            Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Stop, 10));
+        }
+
+        private static void Press(Button button, string handler)
+        {
+            var method = typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            TheProgram.Invoke(() => method.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }));
+        }
+    }
+}
