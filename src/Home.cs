@@ -690,6 +690,9 @@ namespace Seldanor.MotionPlat
             }
             foreach (DirectoryInfo subDir in dirs)
             {
+                // Where there is no drive D the backup folder lies inside the copied folder; it is
+                // not copied into itself.
+                if (Path.GetFullPath(targetDir).StartsWith(subDir.FullName + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)) continue;
                 string targetFilePath = Path.Combine(targetDir, subDir.Name);
                 CopyDirectory(subDir.FullName, targetFilePath);
             }
