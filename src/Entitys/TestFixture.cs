@@ -417,7 +417,7 @@ namespace Seldanor.MotionPlat.Entitys
                             Product.AddResult(Index, Result);
                         }
 
-                        string csvPath = @"D:\Summary\" + DateTime.Now.ToString("yyyyMMdd") + "\\summary.csv";
+                        string csvPath = Path.GetFullPath(@"D:\Summary\" + DateTime.Now.ToString("yyyyMMdd") + "\\summary.csv");
                         if (!Directory.Exists(Path.GetDirectoryName(csvPath)))
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(csvPath));
@@ -512,7 +512,7 @@ namespace Seldanor.MotionPlat.Entitys
 
                         if (dequeued)
                         {
-                            var dic = @"d:\Communition\" + DateTime.Now.ToString("yyyyMMdd");
+                            var dic = Path.GetFullPath(@"d:\Communition\" + DateTime.Now.ToString("yyyyMMdd"));
                             if (!Directory.Exists(dic))
                             {
                                 Directory.CreateDirectory(dic);
