@@ -147,7 +147,7 @@ namespace Seldanor.MotionPlat
                 {
                     // Screens are resolved by type name from the main executable in the startup
                     // folder; formname must be a full type name there.
-                    System.Reflection.Assembly assm = System.Reflection.Assembly.LoadFile(System.Windows.Forms.Application.StartupPath + "\\Seldanor.MotionPlat.exe");
+                    System.Reflection.Assembly assm = System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Seldanor.MotionPlat.exe"));
                     object ctr = null;
                     // A non-empty key is passed as the single string argument, so the target type
                     // needs a public constructor taking one string.

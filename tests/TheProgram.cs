@@ -33,6 +33,14 @@ namespace Seldanor.MotionPlat.Tests
             ui.IsBackground = true;
             ui.Start();
             loaded.Wait(TimeSpan.FromSeconds(60));
+            // Mono aborts the UI thread when it unloads the test domain; an abort that lands in a
+            // paint leaves the domain's finalizers waiting and the run ends without its summary.
+            // Ending the message loop first lets the thread finish on its own.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                created.Invoke(new Action(Application.ExitThread));
+                ui.Join(5000);
+            };
             return created;
         }
 

@@ -39,7 +39,7 @@ namespace Seldanor.MotionPlat.Commom
                 // Resources are keyed by control Name, so a control whose name has no resource
                 // entry is skipped by the catch below.
                 ComponentResourceManager resources = new ComponentResourceManager(formType);
-                resources.ApplyResources(form, "$this");
+                try { resources.ApplyResources(form, "$this"); } catch (System.Resources.MissingManifestResourceException) { return; }
                 Loading(form, resources);
             }
         }

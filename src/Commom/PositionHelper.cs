@@ -146,7 +146,7 @@ public class PositionHelper
             {
                 string tag = ((TextBox)control).Tag.ToString();
                 double newPos = double.Parse(((TextBox)control).Text);
-                EButtonType rt = Msgbox.ShowDialog(EButtonType.None,
+                EButtonType rt = Msgbox.ShowDialog(EButtonType.OkCancel,
                     $"Are you sure to move {tag} to postion at: {newPos}", "");
                 if (rt == EButtonType.Ok)
                 {

@@ -370,7 +370,7 @@ namespace Seldanor.MotionPlat.SysConfig
         {
             foreach (Control item in groupBox7.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -381,7 +381,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox11.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -392,7 +392,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox12.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -403,7 +403,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox6.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -414,7 +414,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox15.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -425,7 +425,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox17.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -436,7 +436,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox18.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -447,7 +447,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox20.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }
@@ -458,7 +458,7 @@ namespace Seldanor.MotionPlat.SysConfig
             }
             foreach (Control item in groupBox21.Controls)
             {
-                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text)))
+                if (Ops.IsOn(string.Format(item.Tag.ToString(), item.Text), false))
                 {
                     item.BackColor = System.Drawing.Color.Lime;
                 }

@@ -220,7 +220,7 @@ namespace Seldanor.MotionPlat.SysConfig
         private void StockControl_Load(object sender, EventArgs e)
         {
             string tmpName = GlobalUser.UserName;
-            if (tmpName == "厂商")
+            if (tmpName == "Vender")
             {
 
                 groupBox7.Visible = true;
