@@ -34,17 +34,9 @@ namespace Seldanor.MotionPlat.Tests
         [Fact]
         public void AFixtureSwitchedOffInTheSettingsIsLeftOutOfTheEnabledFixtures()
         {
-            SysConfigParam.Update(nameof(GlobalVar.EnableTC4), "False", "");
-            try
-            {
-                var manager = (TestFixtureManager)Activator.CreateInstance(typeof(TestFixtureManager), true);
+            var home = TheProgram.Home;
 
-                Assert.Equal(new[] { 1, 2, 3, 5, 6 }, manager.GetEnableFixtureList().Select(f => f.Index).OrderBy(i => i));
-            }
-            finally
-            {
-                SysConfigParam.Update(nameof(GlobalVar.EnableTC4), "True", "");
-            }
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, TestFixtureManager.Instance.GetEnableFixtureList().Select(f => f.Index).OrderBy(i => i));
         }
 
         [Fact]

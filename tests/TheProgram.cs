@@ -21,6 +21,8 @@ namespace Seldanor.MotionPlat.Tests
         {
             // The vision software's process is not looked for: the tests play it where needed.
             SysConfigParam.Update("CheckVisionSwOpened", "False");
+            // One fixture is switched off in the settings, as an operator does for a broken one.
+            SysConfigParam.Update(nameof(GlobalVar.EnableTC6), "False");
             Home created = null;
             var loaded = new ManualResetEventSlim();
             var ui = new Thread(() =>
