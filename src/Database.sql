@@ -11,6 +11,7 @@ INSERT INTO SysParameter(fieldname,fieldtype,fieldvalue,Desc,category) VALUES
 ('WholeSpeed','int','50','整体速度(%)','system'),
 ('FlyCameraSpeed','int','20','飞拍速度(%)','system'),
 ('CurRecipe','string','Default','当前配方','system'),
+('TestMethod','string','A','测试模式(A,AAB,ABC)','system'),
 ('DisableDoor','bool','False','屏蔽门禁','system'),
 ('CheckSafeEnable','bool','True','启用轴运动安全检查','system'),
 ('EnableVirtuleBarCode','bool','False','虚拟条码','system'),

@@ -640,7 +640,7 @@ namespace Seldanor.MotionPlat
                 // day gives a folder named in yyyyMMddHH form under that day's yyyyMMdd folder. A
                 // copy and zip happens only when that hour folder does not already exist.
                 string timeInterval = DateTime.Now.ToString("yyyyMMddHH");
-                string backupPath = "d://软件备份//" + DateTime.Now.ToString("yyyyMMdd") + "//" + timeInterval;
+                string backupPath = "D://软件备份//" + DateTime.Now.ToString("yyyyMMdd") + "//" + timeInterval;
                 if (!Directory.Exists(backupPath))
                 {
                     Directory.CreateDirectory(backupPath);

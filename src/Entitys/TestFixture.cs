@@ -33,7 +33,7 @@ namespace Seldanor.MotionPlat.Entitys
         public void Clear()
         {
             Product = null;
-            Result = "";
+            Result = null;
         }
 
         public void ClearData()
@@ -376,7 +376,7 @@ namespace Seldanor.MotionPlat.Entitys
                                         logs.Enqueue($"<<< TC{Index} Result$");
                                     }
                                 }
-                                else if(Status == ETestFixtureStatus.IDLE && Product != null && string.IsNullOrEmpty(Result))
+                                else if(Status == ETestFixtureStatus.IDLE && Product != null && Result == "")
                                 {
                                     Send($"Result$");
                                     if (CheckPrintLog())

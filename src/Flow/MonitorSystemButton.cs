@@ -166,6 +166,7 @@ namespace Seldanor.MotionPlat.Flow
                     if (MachineManage.Instance.MachineStatus == EMachineStatus.NotInit ||
                         MachineManage.Instance.MachineStatus == EMachineStatus.NotHomed)//未回零时回零
                     {
+                        AxisControl.AllEnable();
                         HomeFlow.Instance.StartGoHome();
                     }
                     step = EMonitorButtonStep.ResetButtonUp;
