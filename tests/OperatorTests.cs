@@ -156,7 +156,7 @@ namespace Seldanor.MotionPlat.Tests
                 || Directory.GetDirectories(".", "*Communition*").Any(), 60));
 
             // Under the backup folder, made first, as timer3 does.
-            string target = "d://软件备份//" + day + "//copy" + DateTime.Now.Ticks;
+            string target = "D://软件备份//" + day + "//copy" + DateTime.Now.Ticks;
             Directory.CreateDirectory(target);
             try
             {
@@ -170,6 +170,6 @@ namespace Seldanor.MotionPlat.Tests
             }
         }
 
-        private static string BackupOf(DateTime time) => "d://软件备份//" + time.ToString("yyyyMMdd") + "//" + time.ToString("yyyyMMddHH") + ".zip";
+        private static string BackupOf(DateTime time) => "D://软件备份//" + time.ToString("yyyyMMdd") + "//" + time.ToString("yyyyMMddHH") + ".zip";
     }
 }
