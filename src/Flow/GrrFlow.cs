@@ -262,9 +262,9 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            // When no slot is found, the Grab tray is reset, not the Grr tray. The
-                            // step stays the same, so the search runs again on the next pass.
-                            GlobalTray.GrabTray.ChangeStatus(ESlotStatus.Empty);
+                            // When no slot is found, the Grr tray is reset. The step stays the
+                            // same, so the search runs again on the next pass.
+                            GlobalTray.GrrTray.ChangeStatus(ESlotStatus.Empty);
                         }
                         break;
                     case EGrrFlowStep.等待到料仓拍照位上方:
