@@ -162,36 +162,34 @@ namespace Seldanor.MotionPlat.Tests
     internal sealed class Handler : IDisposable
     {
         private readonly Process visionSoftware;
-        private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
         private readonly Thread sensors;
         private volatile bool done;
         private int productsLeft;
 
-        public Handler(int productsInInputTray, int yieldPercent, int testSeconds = 1)
+        public Parameters Parameters { get; } = new Parameters();
+
+        /// <summary>While set, a nozzle's vacuum sensor reads nothing held: the part slipped.</summary>
+        public volatile bool PartsSlip;
+
+        /// <param name="vision">false: the test plays the vision scenes it needs itself.</param>
+        public Handler(int productsInInputTray, int yieldPercent, int testSeconds = 1, bool vision = true)
         {
-            visionSoftware = StartVision();
+            visionSoftware = vision ? StartVision() : null;
             productsLeft = productsInInputTray;
-            Set("TestMethod", "A");
-            Set("SimulateTestTime", testSeconds.ToString());
-            Set("SimulateTestYield", yieldPercent.ToString());
+            Parameters.Set("TestMethod", "A").Set("SimulateTestTime", testSeconds.ToString())
+                .Set("SimulateTestYield", yieldPercent.ToString());
             foreach (var key in new[] { "LoadNozzleOpenVacSuctionDelaytime", "LoadNozzleCloseVacSuctionDelaytime",
                 "LoadNozzleOpenVacBreakDelaytime", "LoadNozzleCloseVacBreakDelaytime", "ColletCloseDelaytime",
                 "ColletOpenDelaytime", "DrawerlockOpenDelaytime", "DrawerlockCloseDelaytime", "DrawerPullOpenDelaytime",
                 "DrawerPullCloseDelaytime", "StockClampTrayDelaytime", "StockLooseTrayDelaytime" })
             {
-                Set(key, "10");
+                Parameters.Set(key, "10");
             }
             IoManager.Instance.SetIn("满料2对射光电", 1);
             IoManager.Instance.SetIn("满料3对射光电", 1);
             for (int i = 1; i <= 3; i++) IoManager.Instance.SetIn($"抽屉锁{i}按钮", 1);
             sensors = new Thread(Sense) { IsBackground = true };
             sensors.Start();
-        }
-
-        private void Set(string key, string value)
-        {
-            saved[key] = SysConfigParam.GetValue<string>(key);
-            SysConfigParam.Update(key, value);
         }
 
         private void Sense()
@@ -203,7 +201,7 @@ namespace Seldanor.MotionPlat.Tests
                 io.SetIn("料盘真空", io.ReadOut("料盘真空开"));
                 for (int i = 1; i <= 4; i++)
                 {
-                    bool on = io.ReadOut($"吸料真空{i}吸") == 1;
+                    bool on = io.ReadOut($"吸料真空{i}吸") == 1 && !PartsSlip;
                     if (on && !sucking[i])
                     {
                         bool fromInputTray = StockTakeFlow.Instance.GetCurStep() != "待触发";
@@ -233,7 +231,7 @@ namespace Seldanor.MotionPlat.Tests
             {
                 io.SetIn(name, 0);
             }
-            foreach (var p in saved) SysConfigParam.Update(p.Key, p.Value ?? "");
+            Parameters.Dispose();
             if (visionSoftware != null)
             {
                 visionSoftware.Kill();

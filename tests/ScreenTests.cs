@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Seldanor.Controls;
@@ -356,14 +357,18 @@ namespace Seldanor.MotionPlat.Tests
             Assert.True(TheProgram.WaitFor(GlobalUser.IsNologin, 10));
         }
 
-        /// <summary>Presses the button with the given text of the message box that shows.</summary>
-        public static void AnswerMessageBox(string buttonText)
+        /// <summary>Presses the button with the given text of the message box that shows, and
+        /// gives its text.</summary>
+        public static string AnswerMessageBox(string buttonText, int seconds = 10)
         {
             Form box = null;
             Assert.True(TheProgram.WaitFor(() => (box = TheProgram.Invoke(() => Application.OpenForms.Cast<Form>()
-                .FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox")))) != null, 10));
+                .FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox")))) != null, seconds));
+            // Mono's message box draws its text itself.
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
             box.Invoke(new Action(() => All(box).OfType<Button>().Single(b => b.Text == buttonText).PerformClick()));
             TheProgram.WaitFor(() => !TheProgram.Invoke(() => Application.OpenForms.Cast<Form>().Contains(box)), 10);
+            return text;
         }
 
         /// <summary>The language in use (Properties.Settings.Default).</summary>

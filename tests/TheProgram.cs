@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -78,6 +79,24 @@ namespace Seldanor.MotionPlat.Tests
             if (MachineManage.Instance.MachineStatus == EMachineStatus.Homed) return;
             Commom.Ops.GoHome();
             WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Homed, 60);
+        }
+    }
+
+    /// <summary>Parameters a test sets as the settings screens do; put back when it ends.</summary>
+    internal sealed class Parameters : IDisposable
+    {
+        private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+
+        public Parameters Set(string key, string value)
+        {
+            if (!saved.ContainsKey(key)) saved[key] = SysConfigParam.GetValue<string>(key);
+            SysConfigParam.Update(key, value);
+            return this;
+        }
+
+        public void Dispose()
+        {
+            foreach (var p in saved) SysConfigParam.Update(p.Key, p.Value ?? "");
         }
     }
 }

@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using Seldanor.Controls;
+using Seldanor.Framework;
+using Seldanor.MotionPlat.Commom;
+using Seldanor.MotionPlat.Entitys;
+using Seldanor.MotionPlat.Flow;
+using Seldanor.MotionPlat.Vision;
+using Xunit;
+
+namespace Seldanor.MotionPlat.Tests
+{
+    /// <summary>
+    /// The GRR and AUDIT runs (GrrFlow) from the home page's start button: parts are taken from
+    /// the Grr tray, tested by the simulated testers and put back, until "Grr test finished!".
+    /// </summary>
+    public class GrrRunTests
+    {
+        private const string Finished = "Grr test finished!";
+
+        [Fact]
+        public void GrrRunTestsEachPartInEveryEnabledFixtureAndPutsItBack()
+        {
+            int[] before = TestCounts();
+            using (Grr("GRR", products: 2))
+            {
+                Operator.Press("btnStart");
+
+                Assert.Equal(Finished, Ui.AnswerMessageBox("OK", 120));
+            }
+
+            Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Stop, 10));
+            // GrrTestNum 1: each part once in each fixture; TC6 is switched off (TheProgram).
+            Assert.Equal(new[] { 2, 2, 2, 2, 2, 0 }, TestCounts().Zip(before, (a, b) => a - b));
+            Assert.Equal(4, NozzleManager.GetIdleNozzleCount());
+            Assert.All(Operator.Fixtures, f => Assert.Null(f.Product));
+            Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(1).Status);
+            Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(2).Status);
+        }
+
+        [Fact]
+        public void AuditAsksTheOperatorForAnUnreadableBarcodeAndTestsThePartOnceUnderTheTypedSn()
+        {
+            int[] before = TestCounts();
+            int grabs = 0;
+            using (Grr("AUDIT", products: 1, vision: false))
+            using (new PlayedVision((int)EVisionScene.SingleScanBarcode, c => c == "M" && ++grabs > 0 ? "M,-1,,0,0;" : null))
+            using (new PlayedVision((int)EVisionScene.FixtureDumpProduct, c => "M,0,0,0;"))
+            {
+                Operator.Press("btnStart");
+                // Cancel takes the picture again and asks again.
+                Assert.True(TheProgram.Answer<GrrScanFailFrm>("btnCancel", 60));
+                var asked = Ui.WaitForForm<GrrScanFailFrm>();
+                Assert.Equal(2, grabs);
+                TheProgram.Invoke(() => Ui.Find<System.Windows.Forms.TextBox>(asked, "txtSN").Text = "MANUAL-SN-7");
+                Assert.True(TheProgram.Answer<GrrScanFailFrm>("btnOK"));
+
+                Assert.True(TheProgram.WaitFor(() => Operator.Fixtures.Any(f => f.Product?.SN == "MANUAL-SN-7"), 60), Operator.State());
+                Assert.Equal(Finished, Ui.AnswerMessageBox("OK", 60));
+            }
+
+            Assert.Equal(1, TestCounts().Zip(before, (a, b) => a - b).Sum());
+        }
+
+        [Fact]
+        public void APartLostAfterThePickRaisesTheGrrPickAlarmAndRetryPicksItAgain()
+        {
+            using (var handler = Grr("AUDIT", products: 1))
+            {
+                handler.PartsSlip = true;
+                Operator.Press("btnStart");
+                Assert.True(TheProgram.WaitFor(() => Operator.Dialog(AlarmCollection.Get(AlarmConstID.GRR取料失败报警).CN) != null, 60), Operator.State());
+
+                handler.PartsSlip = false;
+                Operator.Answer(AlarmCollection.Get(AlarmConstID.GRR取料失败报警).CN, "btnRetry");
+                Assert.Equal(Finished, Ui.AnswerMessageBox("OK", 60));
+            }
+
+            Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(1).Status);
+        }
+
+        /// <summary>The machine homed for a GRR or AUDIT run of the given parts, each tested once.</summary>
+        private static Handler Grr(string mode, int products, bool vision = true)
+        {
+            TheProgram.EnsureHomed();
+            var handler = new Handler(productsInInputTray: 0, yieldPercent: 100, testSeconds: 0, vision: vision);
+            handler.Parameters.Set("TestMode", mode).Set("GrrProductNum", products.ToString()).Set("GrrTestNum", "1");
+            return handler;
+        }
+
+        /// <summary>Tests counted by each fixture, read once every enabled fixture is IDLE again (a
+        /// fixture counts a result before it turns IDLE).</summary>
+        private static int[] TestCounts()
+        {
+            Assert.True(TheProgram.WaitFor(() => TestFixtureManager.Instance.GetEnableFixtureList().All(f => f.Status == ETestFixtureStatus.IDLE), 60),
+                Operator.State());
+            return Operator.Fixtures.Select(f => f.TotalCount).ToArray();
+        }
+    }
+}
