@@ -10,43 +10,20 @@ namespace Seldanor.MotionPlat
     /// <summary>
     /// 吸嘴状态: NozzleManager中各吸嘴的使能, 状态和产品, 定时刷新, 只读
     /// </summary>
-    public class NozzleStatusFrm : BaseFormHeader
+    public class NozzleStatusFrm : TimedGridForm
     {
-        private readonly DataGridView dgvNozzle = new DataGridView
-        {
-            Name = "dgvNozzle",
-            Dock = DockStyle.Fill,
-            ReadOnly = true,
-            AllowUserToAddRows = false,
-            AllowUserToDeleteRows = false,
-            RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-            ForeColor = Color.Black,
-        };
-        private readonly Timer timer = new Timer { Interval = 500 };
-
         public NozzleStatusFrm()
+            : base("dgvNozzle", 500, "colIndex", "Nozzle", "colEnable", "Enable", "colStatus", "Status", "colSN", "SN",
+                "colFrom", "From", "colSlot", "Slot")
         {
             this.HeadText = "Nozzle status";
             this.ShowMax = false;
             this.Size = new Size(600, 260);
             this.StartPosition = FormStartPosition.CenterScreen;
-
-            dgvNozzle.Columns.Add("colIndex", "Nozzle");
-            dgvNozzle.Columns.Add("colEnable", "Enable");
-            dgvNozzle.Columns.Add("colStatus", "Status");
-            dgvNozzle.Columns.Add("colSN", "SN");
-            dgvNozzle.Columns.Add("colFrom", "From");
-            dgvNozzle.Columns.Add("colSlot", "Slot");
-            dgvNozzle.Columns["colSN"].FillWeight = 250;
-            this.Controls.Add(dgvNozzle);
-
-            timer.Tick += (s, e) => RefreshView();
-            timer.Start();
             RefreshView();
         }
 
-        private void RefreshView()
+        protected override void RefreshView()
         {
             List<Nozzle> nozzles;
             try
@@ -59,19 +36,12 @@ namespace Seldanor.MotionPlat
                 return;
             }
 
-            if (dgvNozzle.Rows.Count != nozzles.Count)
-            {
-                dgvNozzle.Rows.Clear();
-                if (nozzles.Count > 0)
-                {
-                    dgvNozzle.Rows.Add(nozzles.Count);
-                }
-            }
+            DataGridViewCellCollection[] rows = Rows(nozzles.Count);
             for (int i = 0; i < nozzles.Count; i++)
             {
                 Nozzle nozzle = nozzles[i];
                 var product = nozzle.Product;
-                DataGridViewCellCollection cells = dgvNozzle.Rows[i].Cells;
+                DataGridViewCellCollection cells = rows[i];
                 cells["colIndex"].Value = nozzle.NozzleIndex;
                 cells["colEnable"].Value = nozzle.Enable;
                 cells["colStatus"].Value = nozzle.Status.ToString();
@@ -79,15 +49,6 @@ namespace Seldanor.MotionPlat
                 cells["colFrom"].Value = product?.From;
                 cells["colSlot"].Value = product == null ? "" : product.FromSlotIndex.ToString();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                timer.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
