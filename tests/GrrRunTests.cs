@@ -92,6 +92,7 @@ namespace Seldanor.MotionPlat.Tests
         /// fixture counts a result before it turns IDLE).</summary>
         private static int[] TestCounts()
         {
+            _ = TheProgram.Home; // the fixtures are the started program's
             Assert.True(TheProgram.WaitFor(() => TestFixtureManager.Instance.GetEnableFixtureList().All(f => f.Status == ETestFixtureStatus.IDLE), 60),
                 Operator.State());
             return Operator.Fixtures.Select(f => f.TotalCount).ToArray();
