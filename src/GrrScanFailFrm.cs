@@ -13,7 +13,6 @@ namespace Seldanor.MotionPlat
     {
         private readonly Action<int, string> callback;
         private readonly TextBox txtSN = new TextBox { Name = "txtSN", Location = new Point(20, 50), Width = 340 };
-        private bool answered = false;
 
         public GrrScanFailFrm(Action<int, string> callback)
         {
@@ -39,15 +38,6 @@ namespace Seldanor.MotionPlat
                 Answer(1, sn);
             };
             btnCancel.Click += (s, e) => Answer(0, "");
-            // 直接关闭窗口按取消/重试处理
-            this.FormClosed += (s, e) =>
-            {
-                if (!answered)
-                {
-                    answered = true;
-                    callback?.Invoke(0, "");
-                }
-            };
 
             this.Controls.Add(new Label { Text = "扫码失败, 请输入产品SN / Scan failed, enter the SN:", Location = new Point(20, 20), AutoSize = true });
             this.Controls.Add(txtSN);
@@ -58,7 +48,6 @@ namespace Seldanor.MotionPlat
 
         private void Answer(int act, string sn)
         {
-            answered = true;
             callback?.Invoke(act, sn);
             this.Close();
         }

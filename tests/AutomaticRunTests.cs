@@ -79,10 +79,9 @@ namespace Seldanor.MotionPlat.Tests
             var form = TheProgram.Invoke(() => ActiveForms.Get("FormMain"));
             // The fixture panels have Reset buttons of their own; this is the panel button row's.
             var button = TheProgram.Invoke(() => (Button)form.Controls.Find(buttonName, true).First(c => !InFixturePanel(c)));
-            var args = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
-            TheProgram.Invoke(() => Raise(button, "OnMouseDown", args));
+            Raise(button, "OnMouseDown");
             Thread.Sleep(300);
-            TheProgram.Invoke(() => Raise(button, "OnMouseUp", args));
+            Raise(button, "OnMouseUp");
         }
 
         private static bool InFixturePanel(Control c)
@@ -91,9 +90,11 @@ namespace Seldanor.MotionPlat.Tests
             return false;
         }
 
-        private static void Raise(Control control, string method, MouseEventArgs args)
+        /// <summary>A left mouse button event (OnMouseDown, OnMouseUp) on the control, as a hand gives it.</summary>
+        public static void Raise(Control control, string method)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+            var args = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
+            TheProgram.Invoke(() => typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args }));
         }
 
         /// <summary>The open FrmDialog whose text contains <paramref name="text"/> and that has the
@@ -145,11 +146,10 @@ namespace Seldanor.MotionPlat.Tests
         /// <summary>Results in today's summary file that the fixtures write (D:\Summary\yyyyMMdd\
         /// summary.csv, a relative "D:" folder here); each simulated tester's result carries
         /// "CsvInfo".</summary>
-        public static int SummaryResultCount()
-        {
-            string path = Path.Combine("D:", "Summary", DateTime.Now.ToString("yyyyMMdd"), "summary.csv");
-            return File.Exists(path) ? Regex.Matches(File.ReadAllText(path), "CsvInfo").Count : 0;
-        }
+        public static int SummaryResultCount() =>
+            File.Exists(SummaryPath) ? Regex.Matches(File.ReadAllText(SummaryPath), "CsvInfo").Count : 0;
+
+        public static string SummaryPath => Path.Combine("D:", "Summary", DateTime.Now.ToString("yyyyMMdd"), "summary.csv");
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ namespace Seldanor.MotionPlat.Tests
         private static void AssertLabelsIn(string language)
         {
             bool zh = language == "zh-CN";
-            var menu = TheProgram.Invoke(() => Ui.Find<Panel>(Ui.Home, "panel_main").Controls.OfType<SubMenuForm>().Single());
+            var menu = Ui.Menu();
             var (home, tab, group) = TheProgram.Invoke(() => (Ui.Find<ButtonEx>(Ui.Home, "btnSystem").ShowText,
                 Ui.Tabs(menu)[0].ShowText, Ui.Find<GroupBox>(Ui.Screen(menu), "groupBox1").Text));
             Assert.Equal(zh ? "系统配置" : "Settings", home);

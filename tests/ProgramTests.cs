@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Seldanor.Framework;
 using Seldanor.MotionPlat.Commom;
@@ -24,11 +23,12 @@ namespace Seldanor.MotionPlat.Tests
             // Every start resets the virtual bar code.
             Assert.False(GlobalVar.EnableVirtuleBarCode);
 
-            SysConfigParam.Update(nameof(GlobalVar.WholeSpeed), "35", "");
-            SysConfigParam.Init();
+            using (new Parameters().Set(nameof(GlobalVar.WholeSpeed), "35"))
+            {
+                SysConfigParam.Init();
 
-            Assert.Equal(35, GlobalVar.WholeSpeed);
-            SysConfigParam.Update(nameof(GlobalVar.WholeSpeed), "50", "");
+                Assert.Equal(35, GlobalVar.WholeSpeed);
+            }
         }
 
         [Fact]
@@ -45,19 +45,13 @@ namespace Seldanor.MotionPlat.Tests
             TheProgram.EnsureHomed();
             var start = TheProgram.Invoke(() => (Button)ActiveForms.Get("FormMain").Controls.Find("btnStart", true)[0]);
 
-            Press(start, "OnMouseDown");
+            Operator.Raise(start, "OnMouseDown");
             Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Working, 10));
-            Press(start, "OnMouseUp");
+            Operator.Raise(start, "OnMouseUp");
             // The automatic run first asks the operator to confirm the lot.
             Assert.True(TheProgram.Answer<FrmDialog>("btnCancel"));
 
             Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.Stop, 10));
-        }
-
-        private static void Press(Button button, string handler)
-        {
-            var method = typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-            TheProgram.Invoke(() => method.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }));
         }
     }
 }

@@ -303,8 +303,11 @@ namespace Seldanor.MotionPlat.Tests
         public static SubMenuForm OpenMenu(string homeButton)
         {
             Press(homeButton);
-            return TheProgram.Invoke(() => Find<Panel>(Home, "panel_main").Controls.OfType<SubMenuForm>().Single());
+            return Menu();
         }
+
+        /// <summary>The menu open in Home.</summary>
+        public static SubMenuForm Menu() => TheProgram.Invoke(() => Find<Panel>(Home, "panel_main").Controls.OfType<SubMenuForm>().Single());
 
         public static ButtonEx[] Tabs(SubMenuForm menu) =>
             TheProgram.Invoke(() => Find<TableLayoutPanel>(menu, "tableLayoutPanel1").Controls.OfType<ButtonEx>().ToArray());
@@ -328,8 +331,8 @@ namespace Seldanor.MotionPlat.Tests
 
         public static T WaitForForm<T>() where T : Form
         {
-            T form = null;
-            Assert.True(TheProgram.WaitFor(() => (form = TheProgram.Invoke(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null, 10));
+            T form = TheProgram.Shown<T>(10);
+            Assert.NotNull(form);
             return form;
         }
 

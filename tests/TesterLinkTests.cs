@@ -35,13 +35,10 @@ namespace Seldanor.MotionPlat.Tests
         public void StartTestEndsWithAResultCountedOnTheFixtureItsTileAndTheSummary(int index, string yield, string expected)
         {
             _ = TheProgram.Home;
-            string testTime = SysConfigParam.GetValue<string>(nameof(GlobalVar.SimulateTestTime));
-            string testYield = SysConfigParam.GetValue<string>(nameof(GlobalVar.SimulateTestYield));
-            SysConfigParam.Update(nameof(GlobalVar.SimulateTestTime), "1");
-            SysConfigParam.Update(nameof(GlobalVar.SimulateTestYield), yield);
+            using var parameters = new Parameters().Set(nameof(GlobalVar.SimulateTestTime), "1").Set(nameof(GlobalVar.SimulateTestYield), yield);
             Assert.True(TheProgram.WaitFor(() => Registered(index), 90));
             var tf = TestFixtureManager.Instance.GetTestFixture(index);
-            string summary = Path.Combine(Environment.CurrentDirectory, "D:", "Summary", DateTime.Now.ToString("yyyyMMdd"), "summary.csv");
+            string summary = Operator.SummaryPath;
             long before = File.Exists(summary) ? new FileInfo(summary).Length : 0;
             int pass = tf.PassCount, total = tf.TotalCount;
             var product = new TestProduct { SN = $"TL-SN-{index}", From = "R1C1" };
@@ -69,7 +66,7 @@ namespace Seldanor.MotionPlat.Tests
                 Assert.EndsWith("CsvInfo", text);
 
                 // The home page's tile for the fixture shows its state, result and counts.
-                var tile = TheProgram.Invoke(() => Descendants(ActiveForms.Get("FormMain")).OfType<UFixture>().First(u => Label(u, "lblIndex") == index.ToString()));
+                var tile = TheProgram.Invoke(() => Ui.All(ActiveForms.Get("FormMain")).OfType<UFixture>().First(u => Label(u, "lblIndex") == index.ToString()));
                 Assert.True(TheProgram.WaitFor(() => TheProgram.Invoke(() => Label(tile, "lblTotalCount") == tf.TotalCount.ToString()), 5));
                 TheProgram.Invoke(() =>
                 {
@@ -84,8 +81,6 @@ namespace Seldanor.MotionPlat.Tests
             finally
             {
                 tf.Clear();
-                SysConfigParam.Update(nameof(GlobalVar.SimulateTestTime), testTime);
-                SysConfigParam.Update(nameof(GlobalVar.SimulateTestYield), testYield);
             }
         }
 
@@ -94,9 +89,6 @@ namespace Seldanor.MotionPlat.Tests
             var tf = TestFixtureManager.Instance.GetTestFixture(index);
             return tf.Connected && tf.Status == ETestFixtureStatus.IDLE;
         }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
 
         private static string Label(Control tile, string name) => tile.Controls.Find(name, true).First().Text;
     }

@@ -67,10 +67,19 @@ namespace Seldanor.MotionPlat.Tests
         /// type <typeparamref name="TForm"/> once it shows, as the operator answers a dialog.</summary>
         public static bool Answer<TForm>(string buttonName, int seconds = 30) where TForm : Form
         {
-            Form form = null;
-            if (!WaitFor(() => (form = Invoke(() => Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible))) != null, seconds)) return false;
+            Form form = Shown<TForm>(seconds);
+            if (form == null) return false;
             form.Invoke(new Action(() => ((Button)form.Controls.Find(buttonName, true)[0]).PerformClick()));
             return true;
+        }
+
+        /// <summary>The first visible open form of type <typeparamref name="TForm"/> once it shows;
+        /// null when none shows in the given seconds.</summary>
+        public static TForm Shown<TForm>(int seconds) where TForm : Form
+        {
+            TForm form = null;
+            WaitFor(() => (form = Invoke(() => Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible))) != null, seconds);
+            return form;
         }
 
         public static void EnsureHomed()

@@ -9,7 +9,7 @@ namespace Seldanor.MotionPlat.Data
     /// <summary>
     /// 料盘监控: 显示GlobalTray中的各料盘控件. 控件只能有一个父控件, 关闭时移出, 以便再次显示.
     /// </summary>
-    public class MonitorTray : Form
+    public class MonitorTray : BaseForm
     {
         private readonly List<RsTray> trays = new List<RsTray>();
         private readonly List<Panel> cells = new List<Panel>();
@@ -17,10 +17,6 @@ namespace Seldanor.MotionPlat.Data
 
         public MonitorTray()
         {
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.BackColor = Color.FromArgb(46, 46, 46);
-            this.ForeColor = Color.White;
-
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, RowCount = 2 };
             for (int i = 0; i < 4; i++)
             {
