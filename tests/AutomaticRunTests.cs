@@ -155,7 +155,7 @@ namespace Seldanor.MotionPlat.Tests
     /// <summary>
     /// The machine around one automatic run, where nothing in the program plays it: the vision
     /// software (its stand-in), the full-tray beams of the input and empty-tray stocks, the drawer
-    /// buttons the operator pushes, and the vacuum sensors, which read a held tray or product while
+    /// buttons the operator pushes, and the nozzles' vacuum sensors, which read a held product while
     /// their vacuum is on, except a pick from the input tray once its products are used up. The
     /// run's parameters are made short and put back afterwards.
     /// </summary>
@@ -198,7 +198,6 @@ namespace Seldanor.MotionPlat.Tests
             var sucking = new bool[5];
             while (!done)
             {
-                io.SetIn("料盘真空", io.ReadOut("料盘真空开"));
                 for (int i = 1; i <= 4; i++)
                 {
                     bool on = io.ReadOut($"吸料真空{i}吸") == 1 && !PartsSlip;
@@ -226,7 +225,7 @@ namespace Seldanor.MotionPlat.Tests
             done = true;
             sensors.Join();
             var io = IoManager.Instance;
-            foreach (var name in new[] { "满料2对射光电", "满料3对射光电", "抽屉锁1按钮", "抽屉锁2按钮", "抽屉锁3按钮", "料盘真空",
+            foreach (var name in new[] { "满料2对射光电", "满料3对射光电", "抽屉锁1按钮", "抽屉锁2按钮", "抽屉锁3按钮",
                 "吸料真空1检测", "吸料真空2检测", "吸料真空3检测", "吸料真空4检测" })
             {
                 io.SetIn(name, 0);

@@ -2,7 +2,8 @@
 // configured from the database (table iopoint, one row a point, on the cards of table io).
 // Outputs keep the level written; an input keeps the level it started with (column initvalue) or
 // that a test or the IO screen sets, except a cylinder's position inputs (...原位, ...动位), which
-// follow the output that drives the cylinder.
+// follow the output that drives the cylinder, and the tray carrier's vacuum sensor (料盘真空), which
+// reads a tray while 料盘真空开 is on if it was switched on with the carrier down (料盘搬运气缸动位).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -96,6 +97,7 @@ namespace Seldanor.Motion
             if (point == null) return;
             point.Value = value;
             FollowCylinder(name, value);
+            if (name == "料盘真空开") SetIn("料盘真空", (short)(value == 1 && ReadIn("料盘搬运气缸动位") == 1 ? 1 : 0));
         }
 
         private void FollowCylinder(string output, short value)
