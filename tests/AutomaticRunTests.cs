@@ -64,6 +64,49 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal(0, Operator.Fixtures.Sum(f => f.PassCount));
             Assert.Equal(results + 3, Operator.SummaryResultCount());
         }
+
+        [Fact]
+        public void ANozzleThatTakesATestedProductFromAFixtureIsShownHoldingIt()
+        {
+            TheProgram.EnsureHomed();
+            var nozzle = NozzleManager.GetNozzle(1);
+            TestFixtureManager.Instance.GetTestFixture(1).Product = new TestProduct { SN = "TAKEN-1", Result = "PASS" };
+            IoManager.Instance.SetIn("吸料真空1检测", 1);
+            try
+            {
+                FixtureTakeFlow.Instance.Take(1, 1);
+
+                Assert.Equal("TAKEN-1", nozzle.Product.SN);
+                Assert.Equal(ESlotStatus.HasProduct, GlobalTray.NozzleTray.GetSlot(1).Status);
+            }
+            finally
+            {
+                IoManager.Instance.SetIn("吸料真空1检测", 0);
+                nozzle.VacSuction(EIoOperate.Close, "test");
+                nozzle.Clear();
+            }
+        }
+
+        [Theory]
+        [InlineData(ETrayType.Input, 250)]
+        [InlineData(ETrayType.Ok, 1)]
+        public void ACameraPassOverSlotsTheTrayLacksAlarmsAndEnds(ETrayType trayType, int slotIndex)
+        {
+            var grab = System.Threading.Tasks.Task.Run(() => ProductLocationFlow.Instance.Grab(trayType, slotIndex));
+
+            Operator.Answer("一拍十六", "btnOk", 10);
+            Assert.True(grab.Wait(5000));
+        }
+
+        [Fact]
+        public void ACameraPassThatThrowsLetsTheNextPassRun()
+        {
+            Assert.ThrowsAny<Exception>(() => ProductLocationFlow.Instance.Grab(ETrayType.Input, 300));
+
+            var grab = System.Threading.Tasks.Task.Run(() => ProductLocationFlow.Instance.Grab(ETrayType.Ok, 1));
+            Operator.Answer("一拍十六", "btnOk", 10);
+            Assert.True(grab.Wait(5000));
+        }
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Seldanor.Controls;
 using Seldanor.Framework;
+using Seldanor.Motion;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;
 using Seldanor.MotionPlat.Flow;
@@ -77,6 +78,41 @@ namespace Seldanor.MotionPlat.Tests
             }
 
             Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(1).Status);
+        }
+
+        [Fact]
+        public void ATakeFromTheGrrTrayGoesDownToTheGrrHeightAndEmptiesTheGrrSlot()
+        {
+            TheProgram.EnsureHomed();
+            var nozzle = NozzleManager.GetNozzle(1);
+            var inputStatus = GlobalTray.InputTray.GetSlot(1).Status;
+            GlobalTray.GrrTray.ChangeStatus(1, ESlotStatus.HasProduct);
+            OneGrabSixteenManager.Instance.ParseResult(string.Join("#", Enumerable.Repeat("M,0,GRR-1,0,0", 16)), 1);
+            double deepest = 0;
+            bool taking = true;
+            var sampler = new System.Threading.Thread(() => { while (taking) { deepest = Math.Max(deepest, Ops.GetCurPosition("NozzleZ1")); System.Threading.Thread.Sleep(1); } });
+            using (new Parameters().Set("GrrTrayTakeProductZ", "4.5").Set("InputTrayTakeProductZ", "2"))
+            {
+                IoManager.Instance.SetIn("吸料真空1检测", 1);
+                sampler.Start();
+                try
+                {
+                    Flow.SubFlow.StockTakeFlow.Instance.Take(ETrayType.Grr, 1, 1);
+
+                    Assert.Equal(NozzleManager.GetNozzleToTrayTakeProductPos(ETrayType.Grr, 1), deepest);
+                }
+                finally
+                {
+                    taking = false;
+                    sampler.Join();
+                    IoManager.Instance.SetIn("吸料真空1检测", 0);
+                    nozzle.VacSuction(EIoOperate.Close, "test");
+                    nozzle.Clear();
+                }
+            }
+
+            Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(1).Status);
+            Assert.Equal(inputStatus, GlobalTray.InputTray.GetSlot(1).Status);
         }
 
         /// <summary>The machine homed for a GRR or AUDIT run of the given parts, each tested once.</summary>

@@ -242,9 +242,9 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                                     nozzle.Status = ENozzleStatus.ToTest;
                                 }
                                 testFixture.Clear();
-                                // The nozzle-tray slot with the nozzle's index is set to Empty as
-                                // the product data moves onto the nozzle.
-                                GlobalTray.NozzleTray.ChangeStatus(nozzle.NozzleIndex, Controls.ESlotStatus.Empty);
+                                // The nozzle-tray slot with the nozzle's index is set to HasProduct
+                                // as the product data moves onto the nozzle.
+                                GlobalTray.NozzleTray.ChangeStatus(nozzle.NozzleIndex, Controls.ESlotStatus.HasProduct);
                                 this.finished = true;
                                 this.flowStep = EFixtureTakeFlowStep.待触发;
                             }

@@ -11,7 +11,8 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
 {
     /// <summary>
     /// Runs one camera pass over sixteen consecutive input-tray slots as a blocking step machine;
-    /// the caller's thread stays inside Grab until the vision result has sixteen entries.
+    /// the caller's thread stays inside Grab until the vision result has sixteen entries, or until
+    /// the alarm for slots missing from the tray is answered.
     /// </summary>
     public class ProductLocationFlow
     {
@@ -50,6 +51,9 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
             TraySlot loadCameraStartSLot = null;
             TraySlot loadCameraEndSlot = null;
 
+            // finished is reset however the pass ends, an exception included, so a later Grab runs.
+            try
+            {
             while (finished == false)
             {
                 switch (flowStep)
@@ -70,9 +74,14 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                             loadCameraEndSlot = GlobalTray.InputTray.GetSlot(loadCameraStartSLot.Index + 15);
                         }
 
-                        // If either slot lookup returns null the step is retried forever with no
-                        // message, so slotIndex + 15 must exist in the tray.
-                        if (loadCameraStartSLot != null && loadCameraEndSlot != null)
+                        // If either slot lookup returns null the pass ends after an alarm, so
+                        // slotIndex + 15 must exist in the tray.
+                        if (loadCameraStartSLot == null || loadCameraEndSlot == null)
+                        {
+                            Msgbox.ShowDialog(EButtonType.Ok, string.Format("{0}料盘没有穴位{1}到{2}，一拍十六无法拍照", trayType, slotIndex, slotIndex + 15), "grab fail", true);
+                            finished = true;
+                        }
+                        else
                         {
                             // The travel starts over the end slot and runs back toward the start
                             // slot, which is why the first move targets the end slot's point.
@@ -193,6 +202,11 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         }
                         break;
                 }
+            }
+            }
+            finally
+            {
+                finished = true;
             }
         }
 

@@ -120,9 +120,8 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
 
                         break;
                     case EStockTakeFlowStep.到料仓取料位下方:
-                        // The Z height is always taken for the Input tray, even when trayType is
-                        // Grr.
-                        pos.StockZ = NozzleManager.GetNozzleToTrayTakeProductPos(ETrayType.Input, nozzle.NozzleIndex);
+                        // The Z height is taken for the tray the slot belongs to.
+                        pos.StockZ = NozzleManager.GetNozzleToTrayTakeProductPos(trayType, nozzle.NozzleIndex);
                         if (NozzleManager.Go(nozzle, pos.StockZ, GlobalVar.WholeSpeed))
                         {
                             logstr = string.Format("{0}到料仓取料位下方,tz:{1}", GetClassName(), pos.StockZ);
@@ -175,12 +174,11 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                                 From = string.Format("R{0}C{1}", traySlot.Row + 1, traySlot.Column + 1),
                             };
                             nozzle.Status = ENozzleStatus.ToTest;
-                            // Nozzle and input-tray status are changed together so the part is
+                            // Nozzle and tray status are changed together so the part is
                             // never counted in both places.
                             GlobalTray.NozzleTray.ChangeStatus(nozzle.NozzleIndex, ESlotStatus.HasProduct);
-                            // The input tray is marked empty even when the slot came from the Grr
-                            // tray.
-                            GlobalTray.InputTray.ChangeStatus(traySlot.Index, ESlotStatus.Empty);
+                            // The slot is marked empty in the tray it came from.
+                            GlobalTray.GetTray(trayType).ChangeStatus(traySlot.Index, ESlotStatus.Empty);
                             logstr = string.Format("{0} from r{1}c{2} 穴位索引:{3} 产品：{4}被吸嘴{5}取料完成,",
                                                 GetClassName(), traySlot.Row + 1, traySlot.Column + 1, traySlot.Index, nozzle.Product.SN, nozzle.NozzleIndex);
                             MessageQueue.Instance.Insert(logstr);
