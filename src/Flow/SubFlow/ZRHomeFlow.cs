@@ -5,7 +5,8 @@ using Seldanor.MotionPlat.Commom;
 namespace Seldanor.MotionPlat.Flow.SubFlow
 {
     /// <summary>
-    /// Homes the Z and R axes of one nozzle, then sends R to its configured start position.
+    /// Homes the Z and R axes of one nozzle, then sends R to its configured start position; false
+    /// when either axis fails to home.
     /// </summary>
     public class ZRHomeFlow
     {
@@ -29,7 +30,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
             }
         }
 
-        public void GoHome(int homeIndex)
+        public bool GoHome(int homeIndex)
         {
             // There is no running-guard here; each call restarts homing from the beginning.
             finished = false;
@@ -49,12 +50,18 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         System.Threading.Thread.Sleep(1000);
                         break;
                     case EZRHomeFlowStep.WaitHomed:
-                        // The loop waits for both home statuses to read Success; a homing failure
-                        // keeps it polling with no way out.
-                        if (AxisControl.GetAxis(AxisControl.GetAxisZName(homeIndex)).HomeStatus == Motion.EHomeStatus.HomeSuccess
-                            && AxisControl.GetAxis(AxisControl.GetAxisRName(homeIndex)).HomeStatus == Motion.EHomeStatus.HomeSuccess)
+                        // The loop waits for both home statuses to read Success; an axis that
+                        // stops homing without Success (failed or aborted) ends it with false.
+                        var zStatus = AxisControl.GetAxis(AxisControl.GetAxisZName(homeIndex)).HomeStatus;
+                        var rStatus = AxisControl.GetAxis(AxisControl.GetAxisRName(homeIndex)).HomeStatus;
+                        if (zStatus == Motion.EHomeStatus.HomeSuccess && rStatus == Motion.EHomeStatus.HomeSuccess)
                         {
                             step = EZRHomeFlowStep.GoStartPos;
+                        }
+                        else if (zStatus != Motion.EHomeStatus.Homing && zStatus != Motion.EHomeStatus.HomeSuccess
+                            || rStatus != Motion.EHomeStatus.Homing && rStatus != Motion.EHomeStatus.HomeSuccess)
+                        {
+                            return false;
                         }
                         break;
                     case EZRHomeFlowStep.GoStartPos:
@@ -77,7 +84,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                 }
                 System.Threading.Thread.Sleep(10);
             }
-
+            return true;
 
         }
     }
