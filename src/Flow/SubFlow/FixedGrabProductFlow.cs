@@ -137,16 +137,16 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         string result = VisionHelper.OneGrabOne();
 
                         plr.Parse(result);
-                        // In dry-run the photo result is ignored and a fresh Ok result is
-                        // returned, so SlotIndex and any offsets parsed above are lost.
+                        // In dry-run the photo result is ignored and a fresh Ok result for the
+                        // same slot is returned, so any offsets parsed above are dropped.
                         if (plr!=null&&plr.Result==EOneGrabSixteenResult.Ok||GlobalVar.RunSpace)
                         {
                             this.finished = true;
                             if (GlobalVar.RunSpace)
-                                plr = new ProductLocationResult() { Result = EOneGrabSixteenResult.Ok };
+                                plr = new ProductLocationResult() { Index = plr.Index, SlotIndex = plr.SlotIndex, Result = EOneGrabSixteenResult.Ok };
                             return plr;
                         }
-                        else if (trygrabnum > 3) //3次都没成功就报警
+                        else if (trygrabnum >= grabNum) //grabNum次都没成功就报警
                         {
                             // The alarm entity is only fetched here, and the failed result is
                             // still handed back to the caller.

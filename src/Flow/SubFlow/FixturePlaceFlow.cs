@@ -124,10 +124,11 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         strMsg = this.GetClassName() + " 通知相机拍照";
                         MessageQueue.Instance.Insert(strMsg);
                         UpCameraHelper.Grab();
-                        // Dry-run skips vision and leaves vr as it was, so an offset from an
-                        // earlier real run can still be added to the drop position below.
+                        // Dry-run skips vision and clears vr, so no offset from an earlier real
+                        // run is added to the drop position below.
                         if (GlobalVar.RunSpace)
                         {
+                            this.vr = null;
                             this.flowStep = EFixturePlaceFlowStep.到治具放料位上方;
                             break;
                         }
