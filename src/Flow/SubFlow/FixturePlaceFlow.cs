@@ -124,11 +124,13 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         strMsg = this.GetClassName() + " 通知相机拍照";
                         MessageQueue.Instance.Insert(strMsg);
                         UpCameraHelper.Grab();
-                        // Dry-run skips vision and clears vr, so no offset from an earlier real
-                        // run is added to the drop position below.
+                        // Dry-run skips vision and clears vr and the fixture's offsets, so no
+                        // offset from an earlier real run is added to the drop or pickup position.
                         if (GlobalVar.RunSpace)
                         {
                             this.vr = null;
+                            testFixture.PlaceProductOffsetX = 0;
+                            testFixture.PlaceProductOffsetY = 0;
                             this.flowStep = EFixturePlaceFlowStep.到治具放料位上方;
                             break;
                         }
