@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Seldanor.Framework;
 using Seldanor.MotionPlat.Commom;
+using Seldanor.MotionPlat.Flow;
 using Seldanor.MotionPlat.SysConfig;
 using Seldanor.MotionPlat.Vision;
 using Xunit;
@@ -88,6 +89,51 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal(13, grab);
             SysConfigParam.Init();
             Assert.Equal(StartOffsets, OffsetKeys.Select(k => SysConfigParam.GetValue<double>(k)));
+        }
+
+        [Fact]
+        public void CalibrationCheckPhotographsEachNozzleOnceAndSavesNothing()
+        {
+            int grab = 0;
+            using (new PlayedVision((int)EVisionScene.NozzleCalib, c => { grab++; return "M,0,0.004,-0.005;"; }))
+            {
+                Ui.PressLater(Ui.Find<Button>(screen, "btnCalibCheck"));
+                Operator.Answer("nozzle4 offsetx:0.004,offsety:-0.005", "btnOk", 30);
+            }
+
+            Assert.Equal(4, grab);
+            SysConfigParam.Init();
+            Assert.Equal(StartOffsets, OffsetKeys.Select(k => SysConfigParam.GetValue<double>(k)));
+        }
+
+        [Fact]
+        public void CalibrationMovesAgainWhenTheAxesStopAwayFromTheInkpad()
+        {
+            int grab = 0;
+            using (new PlayedVision((int)EVisionScene.NozzleCalib, c => { grab++; return "M,0,0.05,0.05;"; }))
+            {
+                // X homes while the run sends it to the inkpad, so it stops at 0 instead.
+                AxisControl.LoadX.Home();
+                Ui.PressLater(Ui.Find<Button>(screen, "btnStartClib"));
+                Operator.Answer("calib finished", "btnCancel", 90);
+            }
+
+            Assert.Equal(12, grab);
+        }
+
+        [Fact]
+        public void StartPressedAgainDuringTheCalibrationKeepsTheSamplesOfTheRunningOne()
+        {
+            // Nozzle k's imprint lies 0.01k from the camera centre, give or take 0.003 a round.
+            int grab = 0;
+            using (new PlayedVision((int)EVisionScene.NozzleCalib, c => { int i = grab++; return $"M,0,{0.01 * (i % 4 + 1) + 0.003 * (i / 4 - 1)},0;"; }))
+            {
+                var start = Ui.Find<Button>(screen, "btnStartClib");
+                Ui.PressLater(start);
+                Assert.True(TheProgram.WaitFor(() => grab >= 2, 60));
+                Ui.Click(start);
+                Operator.Answer("Nozzle1 offsetx:0.010", "btnCancel", 90);
+            }
         }
 
         [Fact]

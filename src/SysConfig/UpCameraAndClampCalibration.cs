@@ -366,7 +366,7 @@ namespace Seldanor.MotionPlat.SysConfig
 
         private void btnCalibCheck_Click(object sender, EventArgs e)
         {
-            CalibrationFlow.Instance.Calibation();
+            CalibrationFlow.Instance.Check();
         }
 
         #region 设备安全位置

@@ -41,7 +41,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         /// <summary>
         /// The check loop only proceeds while this is false.
         /// </summary>
-        private bool stop = true;
+        private bool stop = false;
 
         private bool run = false;
 
@@ -60,11 +60,9 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         /// </summary>
         public void Calibation()
         {
-            // The results are cleared before the running check, so this call also clears results
-            // while a flow is active.
-            calibResult.Clear();
             if (run)
                 return;
+            calibResult.Clear();
             step = ECalibrationFlowStep.到取印尼位上方;
             calibNum = 1;
             nozzleIndex = 1;
@@ -98,8 +96,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             if ((Ops.IsStop(AxisControl.LoadX, AxisControl.LoadY1, AxisControl.LoadY2)) || GlobalVar.VirtualAxis)
                             {
                                 AxisPosPrint.PrintXY1Y2CurrentPos("轴XY1Y2已停止运动,", GetClassName());
-                                // If the axes stop away from the target, the step does not change
-                                // and the stop check repeats on the next pass.
+                                // If the axes stop away from the target, the move is issued again.
                                 if (Flow.Common.AxisArrived.LoadXY1Y2IsArrived(targetPos.X, targetPos.Y1, targetPos.Y2))
                                 {
                                     AxisPosPrint.PrintXY1Y2CurrentPos("已运动到取印尼位上方,", GetClassName());
@@ -107,6 +104,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                                 }
                                 else
                                 {
+                                    step = ECalibrationFlowStep.到取印尼位上方;
                                 }
                             }
                             break;
@@ -471,9 +469,9 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         /// </summary>
         public void Check()
         {
-            calibResult.Clear();
             if (run)
                 return;
+            calibResult.Clear();
             checkStep = ECalibrationCheckFlowStep.到拍照位;
             calibNum = 1;
             nozzleIndex = 1;
