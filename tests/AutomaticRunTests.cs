@@ -64,6 +64,42 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal(0, Operator.Fixtures.Sum(f => f.PassCount));
             Assert.Equal(results + 3, Operator.SummaryResultCount());
         }
+
+        [Fact]
+        public void ATakeFromTheOkStockIsRefusedAndTheNextTakeRuns()
+        {
+            TheProgram.EnsureHomed();
+            using (new Handler(productsInInputTray: 0, yieldPercent: 100, vision: false))
+            {
+                var refused = System.Threading.Tasks.Task.Run(() => TakeTrayFlow.Instance.Take(ETrayType.Ok, ETrayType.Empty));
+                Assert.Contains("Ok", Ui.AnswerMessageBox("OK"));
+                Assert.True(refused.Wait(5000));
+
+                Assert.True(System.Threading.Tasks.Task.Run(() => TakeTrayFlow.Instance.Take(ETrayType.Empty, ETrayType.Ok)).Wait(60000));
+                Assert.Equal(ETakeStatus.TakeOK, TakeTrayFlow.Instance.TakeStatus);
+            }
+        }
+
+        [Fact]
+        public void ATakeAskedForDuringATransferLeavesItsStocksAlone()
+        {
+            TheProgram.EnsureHomed();
+            using (var handler = new Handler(productsInInputTray: 0, yieldPercent: 100, vision: false))
+            {
+                handler.Parameters.Set("RunSpace", "True");
+                int input = Flow.NormalFlow.StockManager.GetCurrentLayer(2), empty = Flow.NormalFlow.StockManager.GetCurrentLayer(3);
+                IoManager.Instance.SetIn("满料2对射光电", 0);
+                var running = System.Threading.Tasks.Task.Run(() => TakeTrayFlow.Instance.Take(ETrayType.Input, ETrayType.Ok));
+                Assert.NotNull(TheProgram.Shown<FrmDialog>(30));
+
+                TakeTrayFlow.Instance.Take(ETrayType.Empty, ETrayType.Input);
+                IoManager.Instance.SetIn("满料2对射光电", 1);
+                Operator.Answer("No tray in the stock", "btnRetry");
+
+                Assert.True(running.Wait(60000));
+                Assert.Equal(new[] { input - 1, empty }, new[] { 2, 3 }.Select(Flow.NormalFlow.StockManager.GetCurrentLayer));
+            }
+        }
     }
 
     /// <summary>

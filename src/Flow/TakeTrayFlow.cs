@@ -57,8 +57,14 @@ namespace Seldanor.MotionPlat.Flow
         /// </summary>
         public void Take(ETrayType fromTray, ETrayType toTray, bool isNeedGoDown = true)
         {
-            // The bin indices are set before the busy check, so a call turned away still
-            // overwrites them while another Take is running. A source of Ok keeps the last index.
+            // A call made while another Take is running returns without touching its bins. A
+            // source of Ok keeps the last index.
+            lock (this)
+            {
+                if (!finisehd)
+                    return;
+                finisehd = false;
+            }
             switch (fromTray)
             {
                 case ETrayType.Input:
@@ -86,9 +92,6 @@ namespace Seldanor.MotionPlat.Flow
                     break;
 
             }
-            if (!finisehd)
-                return;
-            finisehd = false;
             TakeStatus = ETakeStatus.Taking;
             step = ETakeTrayFlowStep.到取料盘上方;
             m_fromTray = fromTray;
@@ -119,8 +122,9 @@ namespace Seldanor.MotionPlat.Flow
                         else
                         {
                             Msg.ShowError($"cann't from take tray from {fromTray}", MessageBoxButtons.OK);
-                            // Leaves with finisehd still false, so every later Take returns at
-                            // once.
+                            // Frees the flow for the next Take.
+                            TakeStatus = ETakeStatus.Idle;
+                            finisehd = true;
                             return;
                         }
                         if (GroupAxisMove.TakeXMove(GetClassName(), targetPosition.TakeTrayX, GlobalVar.WholeSpeed))
@@ -226,7 +230,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1014).Transform(fromTray.ToString());
+                            alarmEntity = AlarmCollection.Get(1014)?.Transform(fromTray.ToString());
                             if (alarmEntity != null)
                             {
                                 Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
