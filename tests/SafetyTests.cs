@@ -45,6 +45,24 @@ namespace Seldanor.MotionPlat.Tests
         }
 
         [Fact]
+        public void EnvironmentCheckShowsThePartsLeftAndChecksAgainOnRetry()
+        {
+            IoManager.Instance.SetIn("周转2号吸嘴真空吸检测", 1);
+            var check = System.Threading.Tasks.Task.Run(() => WorkEnvironment.Instance.Check());
+            try
+            {
+                Assert.True(TheProgram.WaitFor(() => Operator.Dialog("turnover nozzle 2 has product", "btnRetry") != null, 10));
+            }
+            finally
+            {
+                IoManager.Instance.SetIn("周转2号吸嘴真空吸检测", 0);
+            }
+            Operator.Answer("turnover nozzle 2 has product", "btnRetry");
+
+            Assert.True(check.Wait(10000));
+        }
+
+        [Fact]
         public void EmergencyStopOnTheHomePageDisablesTheAxesAndResetHomesTheMachineBackIntoService()
         {
             TheProgram.EnsureHomed();

@@ -194,7 +194,7 @@ namespace Seldanor.MotionPlat.Flow
                 
 
                 // The loop ends only when all four groups read empty in the same pass; otherwise
-                // every valve is switched on and read again.
+                // the warning is shown and every valve is switched on and read again.
                 if (List_NozzlesHasProduct.Count > 0 || List_CarrierNozzlesHasProduct.Count > 0 || List_CarrierTruyHasProduct.Count > 0 || List_SocketHasProduct.Count > 0)
                 {
                     // Each occupied group gives one line, for example pick-up nozzles 2 and 5 give
@@ -217,6 +217,8 @@ namespace Seldanor.MotionPlat.Flow
                     {
                         hasProductWarning.AppendLine($"socket {List_SocketHasProduct.ToJoinString(",")} has product");
                     }
+                    // The operator removes the parts and answers Retry before the next pass.
+                    Msgbox.ShowDialog(EButtonType.Retry, hasProductWarning.ToString(), "", true);
                 }
                 else
                 {
