@@ -13,6 +13,7 @@ namespace Seldanor.MotionPlat.Flow
         static LightManger instance = null;
         ELightStatus LightStatus = ELightStatus.YellowBlink;
         bool on=false;
+        readonly object sync = new object();
         private LightManger()
         {
             timer = new Timer();
@@ -48,6 +49,8 @@ namespace Seldanor.MotionPlat.Flow
 
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // A tick and SetStatus never interleave, so a new state is written by the next tick.
+            lock (sync)
             switch (LightStatus)
             {
                 case ELightStatus.YellowBlink:
@@ -109,8 +112,11 @@ namespace Seldanor.MotionPlat.Flow
         {
             // Clearing on makes the next tick write the outputs for the new state, including the
             // steady colours.
-            LightStatus = status;
-            on = false;
+            lock (sync)
+            {
+                LightStatus = status;
+                on = false;
+            }
         }
     }
 }

@@ -315,8 +315,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
             // the first-layer position.
             targetPosition.StockZ = GetStockZPosByLayer(CurrentLayer);
             errCode = AxisControl.GetAxis($"StockZ{StockIndex}").MovePos(targetPosition.StockZ, GlobalVar.WholeSpeed);
-            // If the move fails, the layer count has still been decremented, so the count and the
-            // axis drift apart.
+            // If the move fails, the layer count is put back below.
             if (errCode == ErrorCode.Success)
             {
                 logInfo = string.Format("{0} 料仓{1}运动到{2}层，tz:{3}", GetClassName(), StockIndex, CurrentLayer, targetPosition.StockZ);
@@ -344,6 +343,10 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                         errCode = AxisControl.GetAxis($"StockZ{StockIndex}").MovePos(targetPosition.StockZ, GlobalVar.WholeSpeed);
                     }
                 }
+            }
+            else
+            {
+                CurrentLayer++;
             }
         }
         /// <summary>
@@ -374,6 +377,10 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                         errCode = AxisControl.GetAxis($"StockZ{StockIndex}").MovePos(targetPosition.StockZ, GlobalVar.WholeSpeed);
                     }
                 }
+            }
+            else
+            {
+                CurrentLayer--;
             }
         }
         /// <summary>
