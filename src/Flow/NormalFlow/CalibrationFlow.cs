@@ -409,10 +409,9 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                                             // Nozzle 1 is the reference, so its averaged imprint
                                             // offset is subtracted from the nozzle-to-camera
                                             // offset itself. For example, a stored X of 1.200 and
-                                            // an averaged offset of 0.050 gives 1.150. The new
-                                            // values are written to config only; the GlobalVar
-                                            // fields used by the check pass below are the ones
-                                            // read at this point.
+                                            // an averaged offset of 0.050 gives 1.150. GlobalVar
+                                            // reads config on each access, so the check pass below
+                                            // uses the new values.
                                             SysConfigParam.Update("Nozzle1ToCameraCenterOffsetX", string.Format("{0}", GlobalVar.Nozzle1ToCameraCenterOffsetX - calibResult[0].OffsetX), "");
                                             SysConfigParam.Update("Nozzle1ToCameraCenterOffsetY2", string.Format("{0}", GlobalVar.Nozzle1ToCameraCenterOffsetY2 - calibResult[0].OffsetY), "");
                                             // Nozzle 1 measured against itself is zero by
