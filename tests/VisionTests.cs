@@ -141,6 +141,27 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal("", noBarcode.SN);
             Assert.Equal(0.5, noBarcode.OffsetY);
         }
+
+        /// <summary>
+        /// The camera's result may begin with a header field or a bare '#', each item then led by
+        /// a comma, or hold one item too many at its start; the sixteen results land as without.
+        /// </summary>
+        [Theory]
+        [InlineData("1#")]
+        [InlineData("#")]
+        [InlineData(",0,SN0,0,0#")]
+        public void OneGrabSixteenWithAHeaderOrAnExtraItemGivesSixteenResultsOnTheSlotsFromTheStart(string head)
+        {
+            string answer = head + string.Join("#", Enumerable.Range(1, 16).Select(k => $",0,SN{k},{k}.5,-{k}"));
+
+            Assert.True(OneGrabSixteenManager.Instance.ParseResult(answer, 17));
+            var first = OneGrabSixteenManager.Instance.GetResultBySlotIndex(17);
+            Assert.Equal(EOneGrabSixteenResult.Ok, first.Result);
+            Assert.Equal("SN16", first.SN);
+            Assert.Equal(16.5, first.OffsetX);
+            Assert.Equal(-16, first.OffsetY);
+            Assert.Equal("SN1", OneGrabSixteenManager.Instance.GetResultBySlotIndex(32).SN);
+        }
     }
 
     /// <summary>

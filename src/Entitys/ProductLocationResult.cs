@@ -1,6 +1,7 @@
 using Seldanor.Controls;
 using Seldanor.MotionPlat.Flow.SubFlow;
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace Seldanor.MotionPlat.Entitys
@@ -58,13 +59,13 @@ namespace Seldanor.MotionPlat.Entitys
             if (this.Result == EOneGrabSixteenResult.Ok)
             {
                 SN = items[2];
-                OffsetX = Convert.ToDouble(items[3]);
-                OffsetY = Convert.ToDouble(items[4]);
+                OffsetX = Convert.ToDouble(items[3], CultureInfo.InvariantCulture);
+                OffsetY = Convert.ToDouble(items[4], CultureInfo.InvariantCulture);
             }
             else if (this.Result == EOneGrabSixteenResult.LocationOkScanBarcodeFail)
             {
-                OffsetX = Convert.ToDouble(items[3]);
-                OffsetY = Convert.ToDouble(items[4]);
+                OffsetX = Convert.ToDouble(items[3], CultureInfo.InvariantCulture);
+                OffsetY = Convert.ToDouble(items[4], CultureInfo.InvariantCulture);
             }
 
             return this;
@@ -129,11 +130,21 @@ namespace Seldanor.MotionPlat.Entitys
             // reversed to match startSlotIndex + i.
             foreach (var item in resultItems.Reverse())
             {
-                // Each item after the first begins with a comma left over from the split on '#',
-                // so leading commas are removed.
-                string visionResultTrimEndedEndWithComma = item.TrimStart(',');
+                // Each item after the header begins with a comma left over from the split on '#',
+                // so its result code is the second field; trailing commas are removed.
+                string visionResultTrimEndedEndWithComma = item.TrimEnd(',');
 
                 string[] items = visionResultTrimEndedEndWithComma.Split(',');
+                // The header field (or the empty one before a leading '#') has no result code and
+                // takes no entry; items past the sixteenth have no entry either.
+                if (items.Length < 2)
+                {
+                    continue;
+                }
+                if (i >= _Items.Length)
+                {
+                    break;
+                }
                 _Items[i].Result = (EOneGrabSixteenResult)Enum.Parse(typeof(EOneGrabSixteenResult), items[1]);
                 // Index becomes 1-based here, while the constructor numbered the entries from 0.
                 _Items[i].Index = i + 1;
@@ -152,10 +163,9 @@ namespace Seldanor.MotionPlat.Entitys
                     || _Items[i].Result == EOneGrabSixteenResult.LocationOkScanBarcodeFail
                     )
                 {
-                    // These use double.Parse with the current culture, so a decimal comma setting
-                    // changes how "50.5" is read.
-                    _Items[i].OffsetX = double.Parse(items[3]);
-                    _Items[i].OffsetY = double.Parse(items[4]);
+                    // The camera sends a decimal point whatever the regional setting.
+                    _Items[i].OffsetX = double.Parse(items[3], CultureInfo.InvariantCulture);
+                    _Items[i].OffsetY = double.Parse(items[4], CultureInfo.InvariantCulture);
                 }
                 i++;
             }
