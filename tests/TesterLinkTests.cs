@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Seldanor.Framework;
@@ -82,6 +86,98 @@ namespace Seldanor.MotionPlat.Tests
             {
                 tf.Clear();
             }
+        }
+
+        /// <summary>
+        /// A registration with too few fields or no fixture of its number is turned down: the
+        /// connection is closed and the program goes on.
+        /// </summary>
+        [Theory]
+        [InlineData("Register#X$")]
+        [InlineData("Register#X#A#title$")]
+        [InlineData("Register#X#9#title$")]
+        public void ARegistrationOfNoFixtureIsClosed(string registration)
+        {
+            _ = TheProgram.Home;
+            Assert.True(TheProgram.WaitFor(() => Registered(1), 90));
+            using (var client = new TcpClient("127.0.0.1", 6050))
+            {
+                client.Client.Send(Encoding.ASCII.GetBytes(registration));
+                client.ReceiveTimeout = 5000;
+                Assert.Equal(0, client.Client.Receive(new byte[64]));
+            }
+        }
+
+        [Fact]
+        public void AClientThatResetsBeforeRegisteringLeavesTheProgramRunning()
+        {
+            _ = TheProgram.Home;
+            Assert.True(TheProgram.WaitFor(() => Registered(1), 90));
+            var client = new TcpClient("127.0.0.1", 6050) { LingerState = new LingerOption(true, 0) };
+            Thread.Sleep(300);
+            client.Close();
+            // The listener's worker takes the reset in its wait for the registration.
+            Thread.Sleep(5000);
+            Assert.True(TheProgram.Invoke(() => TheProgram.Home.Visible));
+        }
+
+        /// <summary>
+        /// A reply with too few fields is dropped and the fixture handles the next one.
+        /// </summary>
+        [Fact]
+        public void AFixtureHandlesTheNextReplyAfterOneWithTooFewFields()
+        {
+            _ = TheProgram.Home;
+            var (tester, end) = Linked();
+            using (tester)
+            {
+                var tf = new TestFixture { Index = 7 };
+                tf.SetSocket(end);
+                tf.Connected = true;
+                tester.Send(Encoding.ASCII.GetBytes("Status$StartTest#1$"));
+                Assert.True(TheProgram.WaitFor(() => tf.Status == ETestFixtureStatus.Testing, 30));
+            }
+        }
+
+        /// <summary>
+        /// A status query that fails on a broken socket does not end the polling: after the
+        /// tester connects again the fixture asks for the status on the new socket.
+        /// </summary>
+        [Fact]
+        public void AFixtureQueriesTheStatusAgainAfterAQueryFailedOnABrokenSocket()
+        {
+            _ = TheProgram.Home;
+            var (broken, brokenEnd) = Linked();
+            var (tester, end) = Linked();
+            using (broken)
+            using (tester)
+            {
+                brokenEnd.Shutdown(SocketShutdown.Send);
+                var tf = new TestFixture { Index = 7 };
+                tf.SetSocket(brokenEnd);
+                tf.Connected = true;
+                // Once the fixture reads the tester's reply its status query has been sent too.
+                broken.Send(Encoding.ASCII.GetBytes("StartTest#1$"));
+                Assert.True(TheProgram.WaitFor(() => tf.Status == ETestFixtureStatus.Testing, 30));
+                Thread.Sleep(500);
+                tf.SetSocket(end);
+                tf.SetEvent();
+                tester.ReceiveTimeout = 5000;
+                var bytes = new byte[64];
+                Assert.Equal("Status$", Encoding.ASCII.GetString(bytes, 0, tester.Receive(bytes)));
+            }
+        }
+
+        /// <summary>A tester's socket and the program's end of it, linked on the loopback.</summary>
+        private static (Socket tester, Socket end) Linked()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var tester = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            tester.Connect((IPEndPoint)listener.LocalEndpoint);
+            Socket end = listener.AcceptSocket();
+            listener.Stop();
+            return (tester, end);
         }
 
         private static bool Registered(int index)

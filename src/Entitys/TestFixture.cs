@@ -217,7 +217,15 @@ namespace Seldanor.MotionPlat.Entitys
                         }
                         Thread.Sleep(100);
                     }
-                    Send("Status$");
+                    try
+                    {
+                        Send("Status$");
+                    }
+                    catch (SocketException)
+                    {
+                        //连接已断开,等重连注册后再查询
+                        continue;
+                    }
                     if (CheckPrintLog())
                     {
                         logs.Enqueue($"<<< TC{Index} status$");
@@ -315,7 +323,16 @@ namespace Seldanor.MotionPlat.Entitys
                             {
                                 if (bytes[i] == '$')
                                 {
-                                    MessageParse();
+                                    try
+                                    {
+                                        MessageParse();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        //字段不全的报文丢弃,继续接收后面的回复
+                                        MessageQueue.Instance.Warn($"TC{Index} message error:{ex.Message}");
+                                        dataEvent.Set();
+                                    }
                                     data.Clear();
                                 }
                                 else
@@ -417,16 +434,24 @@ namespace Seldanor.MotionPlat.Entitys
                             Product.AddResult(Index, Result);
                         }
 
-                        string csvPath = Path.GetFullPath(@"D:\Summary\" + DateTime.Now.ToString("yyyyMMdd") + "\\summary.csv");
-                        if (!Directory.Exists(Path.GetDirectoryName(csvPath)))
+                        try
                         {
-                            Directory.CreateDirectory(Path.GetDirectoryName(csvPath));
+                            string csvPath = Path.GetFullPath(@"D:\Summary\" + DateTime.Now.ToString("yyyyMMdd") + "\\summary.csv");
+                            if (!Directory.Exists(Path.GetDirectoryName(csvPath)))
+                            {
+                                Directory.CreateDirectory(Path.GetDirectoryName(csvPath));
+                            }
+                            if (!File.Exists(csvPath))
+                            {
+                                File.AppendAllText(csvPath, CsvTitle);
+                            }
+                            File.AppendAllText(csvPath, items[3]);
                         }
-                        if (!File.Exists(csvPath))
+                        catch (Exception ex)
                         {
-                            File.AppendAllText(csvPath, CsvTitle);
+                            //写summary失败不影响本次测试结果
+                            MessageQueue.Instance.Warn($"TC{Index} summary error:{ex.Message}");
                         }
-                        File.AppendAllText(csvPath, items[3]);
                         EndTestTime = DateTime.Now;
                         LastCT = (EndTestTime - StartTestTime).TotalSeconds;
                         TotalCount++;

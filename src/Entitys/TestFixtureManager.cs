@@ -61,7 +61,10 @@ namespace Seldanor.MotionPlat.Entitys
                 while (true)
                 {
                     Socket clientSocket = serverSocket.Accept();
-                    clientSockets.Add(clientSocket);
+                    lock (clientSockets)
+                    {
+                        clientSockets.Add(clientSocket);
+                    }
 
                     IPEndPoint clientIPE = (IPEndPoint)clientSocket.RemoteEndPoint;
                     MessageQueue.Instance.Insert("ip:" + clientIPE.Address.ToString() + ",port:" + clientIPE.Port.ToString() + " connected!");
@@ -69,51 +72,78 @@ namespace Seldanor.MotionPlat.Entitys
                     {
                         List<byte> data = new List<byte>();
                         Socket socket = (Socket)obj;
-                        IPEndPoint ipEndPoint = (IPEndPoint)socket.RemoteEndPoint;
+                        //连接复位后再取RemoteEndPoint会抛异常,用接受时取得的地址
+                        IPEndPoint ipEndPoint = clientIPE;
                         byte[] bytes = new byte[10240];
                         bool exit = false;
-                        while (!exit)
+                        bool registered = false;
+                        try
                         {
-                            int len = socket.Receive(bytes);
-                            if (len > 0)
+                            while (!exit)
                             {
-                                for (int i = 0; i < len; i++)
+                                int len = socket.Receive(bytes);
+                                if (len > 0)
                                 {
-                                    if (bytes[i] == '$')
+                                    for (int i = 0; i < len; i++)
                                     {
-                                        var str = Encoding.ASCII.GetString(data.ToArray());
+                                        if (bytes[i] == '$')
+                                        {
+                                            var str = Encoding.ASCII.GetString(data.ToArray());
 
-                                        var strs = str.TrimEnd('$').Split('#');
-                                        Thread.Sleep(500);
-                                        string msg = $"Register#1$";
-                                        int re = clientSocket.Send(Encoding.ASCII.GetBytes(msg));
-                                        MessageQueue.Instance.Insert("<<< " + "ip:" + ipEndPoint.Address.ToString() + ",port:" + ipEndPoint.Port.ToString() + "," + msg);
+                                            var strs = str.TrimEnd('$').Split('#');
+                                            //字段不全或治具号不在1~6的注册不受理,关闭连接
+                                            int index;
+                                            var tf = strs.Length > 3 && int.TryParse(strs[2], out index) ? GetTestFixture(index) : null;
+                                            if (tf == null)
+                                            {
+                                                MessageQueue.Instance.Warn("ip:" + ipEndPoint.Address.ToString() + ",port:" + ipEndPoint.Port.ToString() + ",register error:" + str);
+                                                exit = true;
+                                                break;
+                                            }
+                                            Thread.Sleep(500);
+                                            string msg = $"Register#1$";
+                                            int re = clientSocket.Send(Encoding.ASCII.GetBytes(msg));
+                                            MessageQueue.Instance.Insert("<<< " + "ip:" + ipEndPoint.Address.ToString() + ",port:" + ipEndPoint.Port.ToString() + "," + msg);
 
-                                        var tf = GetTestFixture(int.Parse(strs[2]));
-                                        tf.SetSocket(socket);
+                                            tf.SetSocket(socket);
 
-                                        tf.AddLog(" <<< " + str);
-                                        tf.AddLog(" >>> " + msg);
-                                        tf.MachineID = strs[1];
-                                        tf.Connected = true;
-                                        tf.Status = ETestFixtureStatus.IDLE;
-                                        tf.CsvTitle = strs[3];
-                                        tf.SetEvent();
-                                        exit = true;
-                                        break;
+                                            tf.AddLog(" <<< " + str);
+                                            tf.AddLog(" >>> " + msg);
+                                            tf.MachineID = strs[1];
+                                            tf.Connected = true;
+                                            tf.Status = ETestFixtureStatus.IDLE;
+                                            tf.CsvTitle = strs[3];
+                                            tf.SetEvent();
+                                            registered = true;
+                                            exit = true;
+                                            break;
+                                        }
+                                        else
+                                        {
+                                            data.Add(bytes[i]);
+                                        }
                                     }
-                                    else
-                                    {
-                                        data.Add(bytes[i]);
-                                    }
+
                                 }
-
+                                else
+                                {
+                                    exit = true;
+                                }
+                                Thread.Sleep(10);
                             }
-                            else
+                        }
+                        catch (SocketException ex)
+                        {
+                            MessageQueue.Instance.Warn("ip:" + ipEndPoint.Address.ToString() + ",port:" + ipEndPoint.Port.ToString() + "," + ex.Message);
+                        }
+                        //未注册就断开的连接关闭并移出列表
+                        if (!registered)
+                        {
+                            socket.Close();
+                            lock (clientSockets)
                             {
-                                exit = true;
+                                clientSockets.Remove(socket);
                             }
-                            Thread.Sleep(10);
                         }
                     }), clientSocket);
                     Thread.Sleep(10);
