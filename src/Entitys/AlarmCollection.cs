@@ -36,24 +36,28 @@ namespace Seldanor.MotionPlat.Entitys
         /// </summary>  
         public static void Load()
         {
-            // Only alarmDic is cleared here; names2id2 keeps old titles across reloads, so a
-            // renamed title still maps to its former ID.
             alarmDic.Clear();
+            names2id2.Clear();
             XSSFWorkbook xssfworkbook;
             FileStream file = File.Open("Taltelor 报警文本(中英韩).xlsx", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            xssfworkbook = new XSSFWorkbook(file);
-            // The workbook is fully read into memory by the constructor, so the file can be closed
-            // before the sheet is read.
-            file.Close();//关闭打开的报警文件，防止打开后不关闭导致加载不到报警信息。
+            try
+            {
+                xssfworkbook = new XSSFWorkbook(file);
+            }
+            finally
+            {
+                // The workbook is fully read into memory by the constructor, so the file can be closed
+                // before the sheet is read.
+                file.Close();//关闭打开的报警文件，防止打开后不关闭导致加载不到报警信息。
+            }
             if (xssfworkbook != null)
             {
                 ISheet sheet = xssfworkbook.GetSheetAt(0);//读取第一个sheet，当然也可以循环读取每个sheet  
                 if (sheet != null)
                 {
                     int rowcount = sheet.LastRowNum + 1;//总行数   
-                    // Row 0 is a header, so the sheet needs at least the header and one data row
-                    // past the first; a sheet with a single data row is ignored.
-                    if (rowcount > 2)//如果Excel中没数据不处理   
+                    // Row 0 is a header, so the sheet needs at least the header and one data row.
+                    if (rowcount > 1)//如果Excel中没数据不处理   
                     {
                         // j 表示从哪行开始进行读取  
                         int j = 1;
@@ -108,9 +112,9 @@ namespace Seldanor.MotionPlat.Entitys
 
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-
+                                MessageQueue.Instance.Warn($"报警文本第{i + 1}行读取失败:{ex.Message}");
                             }
 
                         }

@@ -69,23 +69,22 @@ namespace Seldanor.MotionPlat.Entitys
         List<byte> data = new List<byte>();
         private void TcpClientHelper_DataRecived(Socket arg1, byte[] arg2)
         {
-            Task.Run(() => {
-                lock (this)
+            //在接收线程上按到达顺序处理,分包的报文不会乱序
+            lock (this)
+            {
+                for (int i = 0; i < arg2.Length; i++)
                 {
-                    for (int i = 0; i < arg2.Length; i++)
+                    if (arg2[i] == '$')
                     {
-                        if (arg2[i] == '$')
-                        {
-                            MessageParse();
-                            data.Clear();
-                        }
-                        else
-                        {
-                            data.Add(arg2[i]);
-                        }
+                        MessageParse();
+                        data.Clear();
+                    }
+                    else
+                    {
+                        data.Add(arg2[i]);
                     }
                 }
-            });
+            }
         }
 
         private void MessageParse()
@@ -108,9 +107,9 @@ namespace Seldanor.MotionPlat.Entitys
                     case "StartTest":
                         if (!IsRun())
                         {
-                                _btest = true;
-                                testResult = "0";
                                 _start.Restart();
+                                testResult = "0$";
+                                _btest = true;
                                 str = $"StartTest#1$";
                                 tcpClientHelper.Send(str);
                                 cahrtxt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + " <<< " + str + " \r\n";
