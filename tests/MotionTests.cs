@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Seldanor.Motion;
 using Seldanor.Motion.Base;
 using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Flow;
@@ -31,6 +36,38 @@ namespace Seldanor.MotionPlat.Tests
 
             Assert.True(Ops.IsArrived("StockZ2"));
             Assert.Equal(12.5, Ops.GetCurPosition("StockZ2"));
+        }
+
+        [Fact]
+        public void HomeAndGoStartPosEndsWhenTheHomingIsAborted()
+        {
+            TheProgram.EnsureHomed();
+            IAxis axis = AxisControl.GetAxis("StockZ2");
+            try
+            {
+                Ops.HomeAndGoStartPos("StockZ2");
+                Assert.True(TheProgram.WaitFor(() => axis.HomeStatus == EHomeStatus.Homing, 5));
+                axis.Abort_Go_Home();
+                Thread.Sleep(500);
+                int homing = HomingMessages();
+                Thread.Sleep(500);
+                Assert.Equal(homing, HomingMessages());
+            }
+            finally
+            {
+                axis.Home();
+                TheProgram.WaitFor(() => axis.HomeStatus == EHomeStatus.HomeSuccess, 5);
+            }
+        }
+
+        /// <summary>The "homing" lines of today's log, read as the program goes on writing it.</summary>
+        private static int HomingMessages()
+        {
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
+            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd().Split('\n').Count(l => l.TrimEnd().EndsWith(" homing"));
+            }
         }
 
         private static BaseForm ActiveFormsMain() => Seldanor.Framework.ActiveForms.Get("FormMain");

@@ -520,8 +520,8 @@ public class Ops
     /// <param name="axisName"></param>
     public static void HomeAndGoStartPos(string axisName)
     {
-        // The home wait has no timeout, so the loop spins until HomeStatus is HomeSuccess. The
-        // later move waits at most 5000 ms for the axis to stop.
+        // The home wait has no timeout, so the loop spins while HomeStatus is Homing; a failed or
+        // aborted homing skips the move. The later move waits at most 5000 ms for the axis to stop.
         Task.Run(() =>
         {
             var axis = AxisControl.GetAxis(axisName);
@@ -530,7 +530,7 @@ public class Ops
             Thread.Sleep(10);
             var sw = new System.Diagnostics.Stopwatch();
             sw.Restart();
-            while (axis.HomeStatus != EHomeStatus.HomeSuccess)
+            while (axis.HomeStatus == EHomeStatus.Homing)
             {
                 MessageQueue.Instance.Insert("homing");
                 Thread.Sleep(10);
