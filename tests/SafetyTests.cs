@@ -121,5 +121,30 @@ namespace Seldanor.MotionPlat.Tests
                 if (lot != null) Operator.Answer("LOT", "btnCancel");
             }
         }
+
+        [Fact]
+        public void TheDoorAlarmClosedByTheOperatorShowsAgainWhenTheDoorOpensAgain()
+        {
+            TheProgram.EnsureHomed();
+            string alarm = AlarmCollection.Get(AlarmConstID.安全门禁).CN;
+            try
+            {
+                IoManager.Instance.SetIn("门禁", 0);
+                FrmDialog dialog = null;
+                Assert.True(TheProgram.WaitFor(() => (dialog = Operator.Dialog(alarm)) != null, 5), Operator.State());
+                dialog.Invoke(new System.Action(dialog.Close));
+                IoManager.Instance.SetIn("门禁", 1);
+                Thread.Sleep(1500);
+
+                IoManager.Instance.SetIn("门禁", 0);
+
+                Assert.True(TheProgram.WaitFor(() => Operator.Dialog(alarm) != null, 5), Operator.State());
+            }
+            finally
+            {
+                IoManager.Instance.SetIn("门禁", 1);
+                TheProgram.WaitFor(() => Operator.Dialog(alarm) == null, 5);
+            }
+        }
     }
 }

@@ -86,12 +86,13 @@ namespace Seldanor.MotionPlat.Commom
         /// <param name="buttons"></param>
         public static void Show(AlarmEntity alarmInfo, EButtonType buttons)
         {
-            // The form stays in boxList until CloseBox removes it, so the same ID cannot be shown
-            // again before that.
+            // The form stays in boxList until it closes (by CloseBox or by the operator), so the
+            // same ID cannot be shown again before that.
             if (!boxList.ContainsKey(alarmInfo.AlarmID))
             {
                 FrmDialog frm = new FrmDialog();
                 boxList.Add(alarmInfo.AlarmID, frm);
+                frm.FormClosed += (s, e) => boxList.Remove(alarmInfo.AlarmID);
                 frm.ShowMessage(buttons, alarmInfo.CN, alarmInfo.EN, "", false);
             }
         }
