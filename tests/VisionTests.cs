@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -63,6 +64,29 @@ namespace Seldanor.MotionPlat.Tests
                 Assert.Null(VisionHelper.Grab(EVisionScene.TrayLocation));
                 Assert.Equal("M", vision.Commands.Single());
                 Assert.True(Ops.IsOutOff("光源1"));
+            }
+        }
+
+        [Fact]
+        public void GrabReadsTheOffsetsWithADecimalPointInAnyCultureAndAShortAnswerIsNotOk()
+        {
+            int shot = 0;
+            CultureInfo culture = CultureInfo.DefaultThreadCurrentCulture;
+            using (new PlayedVision((int)EVisionScene.NozzleCalib, c => shot++ == 0 ? "M,0,1.5,-2.25;" : "M,0,1.5;"))
+            {
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    VisionResult vr = VisionHelper.Grab(EVisionScene.NozzleCalib);
+                    Assert.Equal(1.5, vr.OffsetX);
+                    Assert.Equal(-2.25, vr.OffsetY);
+
+                    Assert.False(VisionHelper.Grab(EVisionScene.NozzleCalib).Result);
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = culture;
+                }
             }
         }
 

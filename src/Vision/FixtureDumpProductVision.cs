@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
@@ -39,16 +40,17 @@ namespace Seldanor.MotionPlat.Vision
                         //异常:M,-1,
                         string[] visionStr = recive.Split(',');
                         // Any second field other than "-1" counts as success and must carry
-                        // parseable X and Y offsets.
-                        if (visionStr[1] == "-1")
+                        // parseable X and Y offsets ('.' as the decimal point); a shorter reply
+                        // counts as a failure.
+                        if (visionStr.Length < 4 || visionStr[1] == "-1")
                         {
                             result.Result = false;
                         }
                         else
                         {
                             result.Result = true;
-                            result.OffsetX = double.Parse(visionStr[2]);
-                            result.OffsetY = double.Parse(visionStr[3]);
+                            result.OffsetX = double.Parse(visionStr[2], CultureInfo.InvariantCulture);
+                            result.OffsetY = double.Parse(visionStr[3], CultureInfo.InvariantCulture);
                         }
 
                         NozzleCalibReciveEvent.Set();

@@ -30,7 +30,8 @@ namespace Seldanor.MotionPlat.Vision
 					{
 						result = new VisionResult();
 						string[] visionStr = recive.Split(',');
-						if(visionStr[1] == "-1")
+						// A reply with no second field counts as a failure.
+						if(visionStr.Length < 2 || visionStr[1] == "-1")
 						{
 							result.Result = false;
 						}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
@@ -102,17 +103,17 @@ namespace Seldanor.MotionPlat.Vision
 						//正常:M,0,dx,dy
 						//异常:M,-1,
 						string[] visionStr = recive.Split(',');
-						// A reply with no comma makes index 1 out of range, and a success reply
-						// needs four fields, so a short reply throws here.
-						if(visionStr[1] == "-1")
+						// A success reply needs four fields, so a shorter reply counts as a failure.
+						// The offsets are read with '.' as the decimal point, whatever the culture.
+						if(visionStr.Length < 4 || visionStr[1] == "-1")
 						{
 							result.Result = false;
 						}
 						else
 						{
 							result.Result = true;
-							result.OffsetX = double.Parse(visionStr[2]);
-							result.OffsetY = double.Parse(visionStr[3]);
+							result.OffsetX = double.Parse(visionStr[2], CultureInfo.InvariantCulture);
+							result.OffsetY = double.Parse(visionStr[3], CultureInfo.InvariantCulture);
 						}
 
 						// Set only after result is filled, so Grab never sees a half-built result.
