@@ -165,6 +165,21 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal("", noBarcode.SN);
             Assert.Equal(0.5, noBarcode.OffsetY);
         }
+
+        [Fact]
+        public void OneGrabFourGivesAResultPerItemThatTheNextShotLeavesAlone()
+        {
+            using (new PlayedVision((int)EVisionScene.OneGrabFour, c => c == "M" ? "1,0,SN1,0.5,-0.5#2,-2,,0,0#;" : null))
+            {
+                List<VisionResult> first = VisionHelper.OneGrabFour();
+                Assert.Equal(new[] { true, false }, first.Select(r => r.Result));
+                Assert.Equal("SN1", first[0].SN);
+                Assert.Equal(-0.5, first[0].OffsetY);
+
+                Assert.Equal(2, VisionHelper.OneGrabFour().Count);
+                Assert.Equal(2, first.Count);
+            }
+        }
     }
 
     /// <summary>

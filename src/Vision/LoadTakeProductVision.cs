@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using Seldanor.Framework;
 using Seldanor.MotionPlat.Commom;
+using Seldanor.MotionPlat.Entitys;
 
 namespace Seldanor.MotionPlat.Vision
 {
@@ -67,9 +68,9 @@ namespace Seldanor.MotionPlat.Vision
         public  bool ClearQueue(int timeout = 10000)
         {
             visionGrabEvent.Reset();
-            int sendSuccess = vNozzleCalib.Send("C;");
-            // Set after Send, so a reply that arrives before this line is dropped.
+            // Set before Send, so a reply that comes at once is buffered.
             reciveData = true;
+            int sendSuccess = vNozzleCalib.Send("C;");
             if (sendSuccess > 0)
             {
                 if (visionGrabEvent.WaitOne(timeout))
@@ -96,8 +97,8 @@ namespace Seldanor.MotionPlat.Vision
             Commom.Ops.On("光源1");
             result = null;
             visionGrabEvent.Reset();
-            int sendSuccess = vNozzleCalib.Send("M;");
             reciveData = true;
+            int sendSuccess = vNozzleCalib.Send("M;");
             if (sendSuccess > 0)
             {
                 if (visionGrabEvent.WaitOne(timeout))
@@ -105,9 +106,14 @@ namespace Seldanor.MotionPlat.Vision
                     reciveData = false;
                     MessageQueue.Instance.Insert("收到视觉结果:" + data);
                     Commom.Ops.Off("光源1");
-                    // Nothing fills visionResultList, so the list returned here is empty and is
-                    // the same static instance every time.
-                    return visionResultList;
+                    // One result per '#'-separated item "k,code,SN,dx,dy", in the camera's order;
+                    // a copy is returned, as the next call clears the shared list.
+                    foreach (var item in data.TrimEnd(',', '#').Split('#'))
+                    {
+                        ProductLocationResult plr = new ProductLocationResult().Parse(item.TrimStart(','));
+                        visionResultList.Add(new VisionResult() { Result = plr.Result == EOneGrabSixteenResult.Ok, SN = plr.SN, OffsetX = plr.OffsetX, OffsetY = plr.OffsetY });
+                    }
+                    return visionResultList.ToList();
                 }
                 Commom.Ops.Off("光源1");
                 return null;
@@ -128,8 +134,8 @@ namespace Seldanor.MotionPlat.Vision
             visionResultList.Clear();
             result = null;
             visionGrabEvent.Reset();
-            int sendSuccess = vNozzleCalib.Send("M;");
             reciveData = true;
+            int sendSuccess = vNozzleCalib.Send("M;");
             if (sendSuccess > 0)
             {
                 MessageQueue.Instance.Insert(" <<< M;");
