@@ -386,6 +386,8 @@ namespace Seldanor.MotionPlat
         private void ChangeLang()
         {
             string culture = Properties.Settings.Default.DefaultLanguage;
+            // The logged-in suffix "-(name)" is kept, as the user button reads login state from it.
+            string login = btnPermission.ShowText.IndexOf("-") > 0 ? btnPermission.ShowText.Substring(btnPermission.ShowText.IndexOf("-")) : "";
 			
             if (culture == "zh-CN")
             {
@@ -401,7 +403,7 @@ namespace Seldanor.MotionPlat
                 btnData.Invalidate();
                 btnLanguage.ShowText = "标定";
                 btnLanguage.Invalidate();
-                btnPermission.ShowText = "用户";
+                btnPermission.ShowText = "用户" + login;
                 btnPermission.Invalidate();
                 btnQuit.ShowText = "退出";
                 btnQuit.Invalidate();
@@ -418,7 +420,7 @@ namespace Seldanor.MotionPlat
                 btnAbout.Invalidate();
                 btnLanguage.ShowText = "Vision calibration";
                 btnLanguage.Invalidate();
-                btnPermission.ShowText = "User";
+                btnPermission.ShowText = "User" + login;
                 btnPermission.Invalidate();
                 btnQuit.ShowText = "Quit";
                 btnQuit.Invalidate();
@@ -501,6 +503,7 @@ namespace Seldanor.MotionPlat
                 // Integer division truncates the value. For example, 150,000,000 bytes / 1024 /
                 // 1024 shows as 143 MB.
                 lblMemory.Text = string.Format("Mem:{0} MB", (p / 1024 / 1024));
+                tCurrentProcess.Dispose();
             }
         }
 

@@ -75,6 +75,24 @@ namespace Seldanor.MotionPlat.Tests
         }
 
         [Fact]
+        public void LanguageButtonKeepsTheLoggedInUserOnTheUserButton()
+        {
+            Ui.LogIn("Op", "123");
+            var button = TheProgram.Invoke(() => Ui.Find<ButtonEx>(Ui.Home, "btnPermission"));
+            try
+            {
+                Ui.Press("btnData");
+                Assert.EndsWith("-(Op)", TheProgram.Invoke(() => button.ShowText));
+                Ui.Press("btnData");
+                Assert.EndsWith("-(Op)", TheProgram.Invoke(() => button.ShowText));
+            }
+            finally
+            {
+                Ui.LogOut();
+            }
+        }
+
+        [Fact]
         public void DebugButtonOpensOneDebugWindowAndIsEnabledAgainWhenItCloses()
         {
             var about = TheProgram.Invoke(() => Ui.Find<Button>(Ui.Home, "btnAbout"));
