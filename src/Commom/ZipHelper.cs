@@ -18,7 +18,7 @@ public class ZipHelper
 
         using (var zipFile = ZipFile.Create(zipPath))
         {
-            string folderName = Path.GetFileName(folderPath);
+            string folderName = Path.GetFileName(folderPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
             zipFile.BeginUpdate();
             AddDirectoryToZip(zipFile, folderPath, folderName);
             zipFile.CommitUpdate();
