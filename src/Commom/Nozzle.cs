@@ -28,9 +28,9 @@ namespace Seldanor.MotionPlat.Commom
 
         public bool Update()
          {
-             // The write runs on a background task, so true is returned before the row changes and
-             // a database failure never reaches the caller.
-             Task.Run(() =>
+             // The write runs on a background task that is waited for: true once the row has
+             // changed, false when no row matched, and a database failure reaches the caller.
+             return Task.Run(() =>
              {
                 SqliteHelper db = new SqliteHelper();
                 // Only IDLE is stored as 0; every other status is stored as 1, so the row cannot
@@ -39,10 +39,8 @@ namespace Seldanor.MotionPlat.Commom
                  // The DischargeNozzle rows of TrayStatus are keyed by slotindex, which is matched
                  // against NozzleIndex.
                  string sql = $"update TrayStatus set status={statusValueStr} where trayname='DischargeNozzle' and slotindex={NozzleIndex}";
-                db.ExecuteNonQuery(sql);
-             });
-
-             return true;
+                return db.ExecuteNonQuery(sql) > 0;
+             }).Result;
          }
 
          public void Clear()
