@@ -41,8 +41,7 @@ namespace Seldanor.KImage
     internal static class Program
     {
         /// <summary>
-        /// Replies wait this long, as a camera would. LoadTakeProductVision only starts buffering
-        /// after its Send returns, so an instant reply on 6051 could be dropped.
+        /// Replies wait this long, as a camera would.
         /// </summary>
         private const int ReplyDelayMs = 50;
         private const string Failure = "M,-1";
