@@ -121,5 +121,39 @@ namespace Seldanor.MotionPlat.Tests
                 if (lot != null) Operator.Answer("LOT", "btnCancel");
             }
         }
+
+        [Theory]
+        [InlineData("跳过")]
+        [InlineData("重试")]
+        public void APanelButtonWithoutAnActionIsReleasedAndTheMonitorWatchesThePanelAgain(string input)
+        {
+            _ = MonitorSystemButton.Instance;
+            IoManager.Instance.SetIn(input, 1);
+            Thread.Sleep(500);
+            IoManager.Instance.SetIn(input, 0);
+
+            Assert.True(TheProgram.WaitFor(() => MonitorSystemButton.Instance.GetStep() == "Monitoring", 5), MonitorSystemButton.Instance.GetStep());
+        }
+
+        [Fact]
+        public void AFlowStepThatThrowsLeavesTheFlowRunningItsSteps()
+        {
+            var flow = new FailingOnceFlow();
+            flow.Start();
+
+            Assert.True(TheProgram.WaitFor(() => flow.Runs > 1, 5));
+            Assert.True(flow.IsRunning());
+            flow.Quit();
+        }
+
+        private sealed class FailingOnceFlow : BaseFlow
+        {
+            public volatile int Runs;
+
+            public override void Run()
+            {
+                if (Runs++ == 0) throw new System.InvalidOperationException("axis move failed");
+            }
+        }
     }
 }

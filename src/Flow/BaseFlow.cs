@@ -54,8 +54,16 @@ namespace Seldanor.MotionPlat.Flow
                 else
                 {
                     // Run must return after each short step; a Run that blocks also holds off Stop
-                    // and Quit.
-                    Run();
+                    // and Quit. A step that throws is logged and the loop goes on, so the task
+                    // does not end while b_IsRun still reports it running.
+                    try
+                    {
+                        Run();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageQueue.Instance.Warn(GetClassName() + ex.Message);
+                    }
                     System.Threading.Thread.Sleep(sleepTime);
                 }
             }

@@ -95,8 +95,8 @@ namespace Seldanor.MotionPlat.Flow
                         step = EMonitorButtonStep.LightButtonPressed;
                         break;
                     }
-                    // The skip and retry steps have no case below, so once entered the default
-                    // branch keeps the machine in that step.
+                    // The skip and retry buttons have no action of their own; their steps only
+                    // wait for release below.
                     signalValue = IoManager.Instance.ReadIn("跳过");
                     if (signalValue == 1)
                     {
@@ -225,6 +225,20 @@ namespace Seldanor.MotionPlat.Flow
                     break;
                 case EMonitorButtonStep.LightButtonUp:
                     if (Ops.IsOff("照明", true))
+                    {
+                        step = EMonitorButtonStep.Monitoring;
+                    }
+                    break;
+                case EMonitorButtonStep.SkipButtonPressed:
+                case EMonitorButtonStep.SkipButtonUp:
+                    if (Ops.IsOff("跳过", true))
+                    {
+                        step = EMonitorButtonStep.Monitoring;
+                    }
+                    break;
+                case EMonitorButtonStep.RetryButtonPressed:
+                case EMonitorButtonStep.RetryButtonUp:
+                    if (Ops.IsOff("重试", true))
                     {
                         step = EMonitorButtonStep.Monitoring;
                     }
