@@ -33,6 +33,21 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal(12.5, Ops.GetCurPosition("StockZ2"));
         }
 
+        [Fact]
+        public void CancellingHomingAbortsTheHomingAxesAndMarksTheHomingFailed()
+        {
+            TheProgram.EnsureHomed();
+            Ops.GoHome();
+            Assert.True(TheProgram.WaitFor(() => AxisControl.StockZ1.HomeStatus == Seldanor.Motion.EHomeStatus.Homing, 10));
+
+            HomeFlow.Instance.CancleHome();
+
+            Assert.True(TheProgram.WaitFor(() => MachineManage.Instance.MachineStatus == EMachineStatus.HomeFail, 5), MachineManage.Instance.MachineStatus.ToString());
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(Seldanor.Motion.EHomeStatus.HomeFail, AxisControl.StockZ1.HomeStatus);
+            TheProgram.EnsureHomed();
+        }
+
         private static BaseForm ActiveFormsMain() => Seldanor.Framework.ActiveForms.Get("FormMain");
     }
 }

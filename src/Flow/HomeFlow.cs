@@ -58,22 +58,27 @@ namespace Seldanor.MotionPlat.Flow
         System.Diagnostics.Stopwatch homeTime = new Stopwatch();
 
         /// <summary>
+        /// 回原任务
+        /// </summary>
+        Task homeTask;
+
+        /// <summary>
         /// 开始回零
         /// </summary>
         /// <returns></returns>
         public void StartGoHome()
         {
-            // All state is reset on each start, so a new call also restarts a homing run that was
-            // cancelled or had finished.
-            step = EHomeFlowStep.回原环境检测;
-            homeStep = 0;
-            m_bHomed = false;
-            m_bCancle = false;
             // The whole sequence is one polling loop on a pool thread. It ends only when homing
-            // succeeds or m_bCancle is set, and calling it again while it runs starts a second
-            // loop over the same state.
-            Task.Run(() =>
+            // succeeds or m_bCancle is set; a new call waits for the previous loop to end before
+            // it resets the state, so a cancelled or finished run is restarted, not joined.
+            Task previous = homeTask;
+            homeTask = Task.Run(() =>
             {
+                previous?.Wait();
+                step = EHomeFlowStep.回原环境检测;
+                homeStep = 0;
+                m_bHomed = false;
+                m_bCancle = false;
 
                 while (!m_bCancle && !m_bHomed)
                 {
@@ -378,7 +383,16 @@ namespace Seldanor.MotionPlat.Flow
                         }
                     }
                 }
-
+                // 取消时停止回原及到起始位的运动，回原中的状态改为回原失败
+                if (m_bCancle)
+                {
+                    AxisControl.AllAbortHome();
+                    AxisControl.AllStop();
+                    if (MachineManage.Instance.MachineStatus == EMachineStatus.Homing)
+                    {
+                        MachineManage.Instance.MachineStatus = EMachineStatus.HomeFail;
+                    }
+                }
             });
         }
 
