@@ -64,6 +64,43 @@ namespace Seldanor.MotionPlat.Tests
             Assert.Equal(0, Operator.Fixtures.Sum(f => f.PassCount));
             Assert.Equal(results + 3, Operator.SummaryResultCount());
         }
+
+        [Fact]
+        public void ARetryGrabThatFindsNoProductHaltsOnStopAndAfterStartThePartItFindsIsPickedWithoutLocatingItsGroupAgain()
+        {
+            TheProgram.EnsureHomed();
+            int sixteenGrabs = 0, singleGrabs = 0;
+            bool found = false;
+            // Slot 1 (the last item) is not located by the grab of its group of sixteen.
+            string sixteen = string.Join("#", Enumerable.Range(1, 16).Select(k => k == 16 ? "16,-2,,0,0" : $"{k},0,SN{k},0,0"));
+            using (new Handler(productsInInputTray: 1, yieldPercent: 100, vision: false))
+            using (new PlayedVision(6051, c => c == "C" ? "C,0;" : c == "M" && ++sixteenGrabs > 0 ? sixteen + ";" : null))
+            using (new PlayedVision(6055, c => ++singleGrabs > 0 && found ? "M,0,SN1,0,0;" : "M,-2;"))
+            using (new PlayedVision(6052, c => "M,0," + string.Join(",", Enumerable.Repeat("1", 256)) + ";"))
+            using (new PlayedVision(6056, c => "M,0,0,0;"))
+            using (new PlayedVision(6058, c => "M,0,0,0;"))
+            using (new PlayedVision(6081, c => Regex.Replace(c, @"^(M\d)(C|,.*)$", m => m.Groups[2].Value == "C" ? m.Value + ",0;" : m.Groups[1].Value + ",0,0,0;")))
+            {
+                Operator.Press("btnStart");
+                Operator.Answer("LOT", "btnOk");
+                Operator.Answer("清除", "btnOk");
+                Assert.True(TheProgram.WaitFor(() => singleGrabs > 4, 60), Operator.State());
+
+                Operator.Press("btnStop");
+                Thread.Sleep(2000);
+                int grabs = singleGrabs;
+                Thread.Sleep(2000);
+                Assert.Equal(grabs, singleGrabs);
+
+                found = true;
+                Operator.Press("btnStart");
+                Operator.Answer("取料失败", "btnEndInput", 60);
+                Assert.True(Operator.WaitForRunEnd(), Operator.State());
+            }
+
+            Assert.Equal(1, sixteenGrabs);
+            Assert.Equal(1, GlobalTray.OkTary.Slots.Count(s => s.Status == ESlotStatus.HasProduct));
+        }
     }
 
     /// <summary>

@@ -186,6 +186,8 @@ namespace Seldanor.MotionPlat.Flow
                                             DischargeModuleGoSafePosFlow.Instance.GoSafePostion();
                                             StockManager.PrepareTray(2);
                                             TakeTrayFlow.Instance.Take(ETrayType.Input, ETrayType.Empty, true);
+                                            GlobalTray.InputTray.ChangeStatus(ESlotStatus.Ok);
+                                            takeSlotIndex = 1;
                                         }
                                         else if (r == EButtonType.EndInput)
                                         {
@@ -232,11 +234,11 @@ namespace Seldanor.MotionPlat.Flow
                                 else
                                 {
                                     bool exit = false;
-                                    while (!exit)
+                                    while (!exit && !stop && run)
                                     {
                                         // Retries a fixed grab on the same slot until it reports
-                                        // Ok, a barcode failure or a slant; any other result loops
-                                        // again without operator input.
+                                        // Ok, a barcode failure or a slant, or the flow is stopped;
+                                        // any other result loops again without operator input.
                                         ProductLocationResult rlt= FixedGrabProductFlow.Instance.Grab(ETrayType.Input, rst.SlotIndex, 3);
                                         if(rlt.Result == EOneGrabSixteenResult.Ok)
                                         {
@@ -245,7 +247,7 @@ namespace Seldanor.MotionPlat.Flow
                                             // next pass re-enters the pick step and picks this
                                             // slot with the new offsets.
                                             rst.Change(rlt.SN, rlt.OffsetX, rlt.OffsetY);
-                                            flowStep = EDischargeFlowStep.判断是否需要从料仓取料;
+                                            flowStep = EDischargeFlowStep.料仓取料;
                                             exit = true;
                                         }
                                         else if (rlt.Result == EOneGrabSixteenResult.LocationOkScanBarcodeFail)
@@ -505,6 +507,10 @@ namespace Seldanor.MotionPlat.Flow
                                 if (AxisArrived.LoadXY1Y2IsArrived(targetPosition.X, targetPosition.Y1, targetPosition.Y2))
                                 {
                                     flowStep=EDischargeFlowStep.工作完成收料;
+                                }
+                                else
+                                {
+                                    flowStep = EDischargeFlowStep.工作完成到安全位;
                                 }
                             }
                             break;
