@@ -39,6 +39,24 @@ namespace Seldanor.MotionPlat.Tests
         }
 
         [Fact]
+        public void GrrRunOfMorePartsThanFitInFlightTestsEachPartOnceInEveryFixture()
+        {
+            int[] before = TestCounts();
+            using (Grr("GRR", products: 7))
+            {
+                Operator.Press("btnStart");
+
+                // A part put back is marked tested and not picked again; the finish marks the
+                // tray for the next run.
+                Assert.True(TheProgram.WaitFor(() => GlobalTray.GrrTray.Slots.Take(7).All(s => s.Status == ESlotStatus.Ok), 240), Operator.State());
+                Assert.Equal(Finished, Ui.AnswerMessageBox("OK", 30));
+            }
+
+            Assert.Equal(new[] { 7, 7, 7, 7, 7, 0 }, TestCounts().Zip(before, (a, b) => a - b));
+            Assert.All(Enumerable.Range(1, 8), i => Assert.Equal(ESlotStatus.Empty, GlobalTray.GrrTray.GetSlot(i).Status));
+        }
+
+        [Fact]
         public void AuditAsksTheOperatorForAnUnreadableBarcodeAndTestsThePartOnceUnderTheTypedSn()
         {
             int[] before = TestCounts();

@@ -311,6 +311,7 @@ namespace Seldanor.MotionPlat.Flow
                                 }
                             });
                             f.ShowDialog();
+                            f.Dispose();
                         }
                         else
                         {
@@ -909,15 +910,22 @@ namespace Seldanor.MotionPlat.Flow
                             {
                                 flowStep = EGrrFlowStep.等待治具测试完成换料;
                             }
+                            else if (takedNum < GlobalVar.GrrProductNum)
+                            {
+                                // Parts still wait in the Grr tray, so picking resumes.
+                                flowStep = EGrrFlowStep.判断是否需要从料仓取料;
+                            }
                             else
                             {
-                                // The run is finished only when no nozzle holds a part to unload
-                                // and no fixture holds a product. Reset clears the counters and
-                                // the virtual barcode state so the next start begins again.
+                                // The run is finished only when every part has been taken, no
+                                // nozzle holds a part to unload and no fixture holds a product.
+                                // Reset clears the counters and the virtual barcode state so the
+                                // next start begins again.
                                 DischargeModuleGoSafePosFlow.Instance.GoSafePostion();
                                 Seldanor.Framework.Msg.ShowInfo("Grr test finished!",MessageBoxButtons.OK);
                                 flowStep = EGrrFlowStep.等待启动;
                                 Reset();
+                                GlobalTray.GrrTray.ChangeStatus(ESlotStatus.Empty);
                                 // Once finished, the flow resets to 等待启动, and the next start
                                 // re-reads the enabled fixtures.
                                 Ops.Stop(false);
@@ -1021,10 +1029,10 @@ namespace Seldanor.MotionPlat.Flow
                         {
                             logInfo = String.Format("{0}料仓放料完成,吸嘴 {1} 把产品SN {2} 放入料仓穴位 {3}", GetClassName(), curDumpNozzle.NozzleIndex, curDumpNozzle.Product.SN, curDumpSlot.Index);
                             MessageQueue.Instance.Insert(logInfo);
-                            // Marks the slot as filled again, using the same NoProduct value the
-                            // pick search looks for. A returned slot can therefore be chosen again
-                            // if picking resumes.
-                            GlobalTray.GrrTray.ChangeStatus(curDumpSlot.Index, ESlotStatus.Empty);
+                            // Marks the slot as holding a tested part, a status the pick search
+                            // does not look for, so a returned part is not picked again if picking
+                            // resumes; the finish sets the tray back for the next run.
+                            GlobalTray.GrrTray.ChangeStatus(curDumpSlot.Index, ESlotStatus.Ok);
                             curDumpNozzle.Clear();//吸嘴托盘放入料仓，没有产品了
                             flowStep = EGrrFlowStep.判断是否需要放料到料仓;
                         }
