@@ -69,12 +69,10 @@ namespace Seldanor.MotionPlat.Flow
         public void StartGoHome()
         {
             // The whole sequence is one polling loop on a pool thread. It ends only when homing
-            // succeeds or m_bCancle is set; a new call waits for the previous loop to end before
-            // it resets the state, so a cancelled or finished run is restarted, not joined.
-            Task previous = homeTask;
-            homeTask = Task.Run(() =>
+            // succeeds or m_bCancle is set; a new call runs once the previous loop has ended and
+            // only then resets the state, so a cancelled or finished run is restarted, not joined.
+            homeTask = (homeTask ?? Task.CompletedTask).ContinueWith(previous =>
             {
-                previous?.Wait();
                 step = EHomeFlowStep.回原环境检测;
                 homeStep = 0;
                 m_bHomed = false;
