@@ -26,6 +26,8 @@ namespace Seldanor.MotionPlat.Tests
             using (Grr("GRR", products: 2))
             {
                 Operator.Press("btnStart");
+                // A nozzle that takes a part is shown holding it.
+                Assert.True(TheProgram.WaitFor(() => GlobalTray.NozzleTray.Slots.Any(s => s.Status == ESlotStatus.HasProduct), 60));
 
                 Assert.Equal(Finished, Ui.AnswerMessageBox("OK", 120));
             }

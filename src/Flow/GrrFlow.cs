@@ -423,7 +423,7 @@ namespace Seldanor.MotionPlat.Flow
                             // to the same slot at the end.
                             curTakeNozzle.Product.FromSlotIndex = curTakeSlot.Index;
                             curTakeNozzle.Status = ENozzleStatus.ToTest;
-                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.Empty);
+                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.HasProduct);
                             GlobalTray.GrrTray.ChangeStatus(curTakeSlot.Index, ESlotStatus.HasProduct);
                             
                             logInfo = String.Format("{0}料仓{1}号穴位取料完成真空检测OK,产品SN:{2}被吸嘴{3}取走", GetClassName(),  curTakeSlot.Index,curTakeNozzle.Product.SN, curTakeNozzle.NozzleIndex);
@@ -628,7 +628,7 @@ namespace Seldanor.MotionPlat.Flow
                             // After this the fixture counts as empty and can take the next waiting
                             // part.
                             curFixture.Clear();
-                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.Empty);//托盘清空对应料位
+                            GlobalTray.NozzleTray.ChangeStatus(curTakeNozzle.NozzleIndex, ESlotStatus.HasProduct);//吸嘴托盘对应料位有料
 
                             //计算本产品已测试的次数
                             if (GlobalVar.TestMode == "GRR")
