@@ -315,7 +315,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1040);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.料仓取料拍照失败);
                             // After the Retry dialog the step is left unchanged, so the next loop
                             // pass takes the picture again.
                             Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
@@ -443,7 +443,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1041);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.GRR取料失败报警);
                             Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
                             flowStep = EGrrFlowStep.到料仓取料位上方;
                         }
@@ -750,7 +750,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1042).Transform(curFixture.Index);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.治具放料拍照失败).Transform(curFixture.Index);
                             Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
                         }
                         break;

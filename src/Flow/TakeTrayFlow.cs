@@ -157,7 +157,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1034);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.料仓无料盘报警);
                             Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
                         }
                         break;
@@ -177,7 +177,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else if (stopwatch.ElapsedMilliseconds > 5000)
                         {
-                            alarmEntity = AlarmCollection.Get(1035);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.料盘搬运气缸动位异常);
                             if (alarmEntity != null)
                             {
                                 Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
@@ -205,7 +205,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else if (stopwatch.ElapsedMilliseconds > 5000)
                         {
-                            alarmEntity = AlarmCollection.Get(1036);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.料盘搬运气缸原位异常);
                             if (alarmEntity != null)
                             {
                                 MessageQueue.Instance.Warn(GetClassName() + alarmEntity.CN);
@@ -230,7 +230,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else
                         {
-                            alarmEntity = AlarmCollection.Get(1014)?.Transform(fromTray.ToString());
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.料盘未抓起报警)?.Transform(fromTray.ToString());
                             if (alarmEntity != null)
                             {
                                 Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);
@@ -391,7 +391,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else if (stopwatch.ElapsedMilliseconds > 5000)
                         {
-                            alarmEntity = AlarmCollection.Get(1012);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.上下气缸动位异常);
                             if (alarmEntity != null)
                             {
                                 LogHelper.Debug(GetClassName() + alarmEntity.CN);
@@ -419,7 +419,7 @@ namespace Seldanor.MotionPlat.Flow
                         }
                         else if(stopwatch.ElapsedMilliseconds> 5000)
                         {
-                            alarmEntity = AlarmCollection.Get(1013);
+                            alarmEntity = AlarmCollection.Get(AlarmConstID.上下气缸原位异常);
                             if (alarmEntity != null)
                             {
                                 LogHelper.Debug(GetClassName() + alarmEntity.CN);
