@@ -47,7 +47,7 @@ namespace Seldanor.MotionPlat.Flow
         /// </summary>
         bool finisehd = true;
         TargetPosition targetPosition = new TargetPosition();
-        ErrorCode errCode =0;
+        ErrorCode errCode = ErrorCode.Success;
         private int fromStockIndex = 2;
         private int toStockIndex = 1;
         VisionResult vr = new VisionResult();
