@@ -238,8 +238,8 @@ namespace Seldanor.MotionPlat.Flow
                         break;
                     case EGrrFlowStep.到料仓拍照位上方:
 
-                        // Finds the first Grr tray slot still marked NoProduct. Judging by the
-                        // later status changes, NoProduct here means a slot that still holds an
+                        // Finds the first Grr tray slot still marked Empty. Judging by the
+                        // later status changes, Empty here means a slot that still holds an
                         // untaken part; taking a part from a slot marks it HasProduct.
                         this.curTakeSlot = GlobalTray.GrrTray.GetSlot(ESlotStatus.Empty, false);
                         if (curTakeSlot != null)
