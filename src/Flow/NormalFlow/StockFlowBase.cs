@@ -143,7 +143,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             if (stopwatch.ElapsedMilliseconds > 5000)
                             {
                                 //抽屉锁超时未开
-                                Msg.ShowError(AlarmCollection.Get(1008).Transform(StockIndex).CN, MessageBoxButtons.OK);
+                                Msg.ShowError(AlarmCollection.Get(AlarmConstID.抽屉锁原位异常报警).Transform(StockIndex).CN, MessageBoxButtons.OK);
                                 // The lock is commanded again after the alarm, which restarts the
                                 // 5 s wait.
                                 outStockStep = EOutStockFlowStep.打开抽屉锁;
@@ -168,7 +168,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             if (stopwatch.ElapsedMilliseconds > 5000)
                             {
                                 //出仓失败，抽屉拉伸气缸动位异常
-                                Msg.ShowError(AlarmCollection.Get(1009).CN, MessageBoxButtons.OK);
+                                Msg.ShowError(AlarmCollection.Get(AlarmConstID.抽屉拉伸气缸动位异常).CN, MessageBoxButtons.OK);
                                 outStockStep = EOutStockFlowStep.出仓;
                             }
                         }
@@ -238,7 +238,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             if (stopwatch.ElapsedMilliseconds > 10000)
                             {
                                 //进仓失败，抽屉拉伸气缸原位异常
-                                AlarmEntity eAlarm = AlarmCollection.Get(1010);
+                                AlarmEntity eAlarm = AlarmCollection.Get(AlarmConstID.抽屉拉伸气缸原位异常);
                                 Msgbox.ShowDialog(eAlarm, EButtonType.Recheck);
                                 inStockStep = EInStockFlowStep.进仓;
                             }
@@ -271,7 +271,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             if (stopwatch.ElapsedMilliseconds > 5000)
                             {
                                 //进仓失败，抽屉锁动位异常
-                                Msg.ShowError(AlarmCollection.Get(1011).CN, MessageBoxButtons.OK);
+                                Msg.ShowError(AlarmCollection.Get(AlarmConstID.抽屉锁动位异常报警).CN, MessageBoxButtons.OK);
                                 inStockStep = EInStockFlowStep.关闭开抽屉锁;
                             }
                         }

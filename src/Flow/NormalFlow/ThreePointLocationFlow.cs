@@ -152,7 +152,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             {
                                 // After the alarm dialog the step stays the same, so the grab
                                 // repeats until it succeeds.
-                                alarmEntity = AlarmCollection.Get(1027);
+                                alarmEntity = AlarmCollection.Get(AlarmConstID.料盘定位失败);
                                 if (alarmEntity != null)
                                 {
                                     Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);

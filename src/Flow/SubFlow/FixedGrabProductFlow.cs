@@ -150,7 +150,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         {
                             // The alarm entity is only fetched here, and the failed result is
                             // still handed back to the caller.
-                            AlarmEntity alarmEntity = AlarmCollection.Get(1040);//没找到正确的位置!料盘有问题
+                            AlarmEntity alarmEntity = AlarmCollection.Get(AlarmConstID.料仓取料拍照失败);//没找到正确的位置!料盘有问题
                             this.finished = true;
                             return plr;
                         }

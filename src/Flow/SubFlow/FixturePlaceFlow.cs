@@ -149,7 +149,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         {
                             // After the dialog the step is left as it is, so the photo is taken
                             // again; the flow only moves on once vision succeeds.
-                            AlarmEntity alarmEntity = AlarmCollection.Get(1037).Transform(testFixture.Index);
+                            AlarmEntity alarmEntity = AlarmCollection.Get(AlarmConstID.治具放料定位失败).Transform(testFixture.Index);
                             if (alarmEntity != null)
                             {
                                 Msgbox.ShowDialog(alarmEntity, EButtonType.Retry);

@@ -192,7 +192,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         {
                             // With a part still stuck, the alarm is shown and this same check runs
                             // again after Retry.
-                            var alarm = AlarmCollection.Get(1038).Transform(nozzle.NozzleIndex);
+                            var alarm = AlarmCollection.Get(AlarmConstID.排料吸嘴粘料报警).Transform(nozzle.NozzleIndex);
                             if (alarm != null)
                             {
                                 Msgbox.ShowDialog(alarm, EButtonType.Retry);

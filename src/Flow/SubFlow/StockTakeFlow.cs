@@ -187,7 +187,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                         }
                         else
                         {
-                            var alarm = AlarmCollection.Get(1039).Transform($"{nozzle.NozzleIndex}", $"{traySlot.Row}", $"{traySlot.Column}",$"{traySlot.Index}");
+                            var alarm = AlarmCollection.Get(AlarmConstID.排料吸嘴取料失败报警).Transform($"{nozzle.NozzleIndex}", $"{traySlot.Row}", $"{traySlot.Column}",$"{traySlot.Index}");
                             var btnType = Msgbox.ShowDialog(alarm, EButtonType.Retry | EButtonType.Recheck | EButtonType.Skip | EButtonType.EndInput);
                             switch (btnType)
                             {
