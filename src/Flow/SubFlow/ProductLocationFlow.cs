@@ -120,7 +120,7 @@ namespace Seldanor.MotionPlat.Flow.SubFlow
                                 }
                                 // The compare triggers must be armed before the fly move starts,
                                 // or the camera fires for no product.
-                                AxisControl.LoadY2.SetPosCompare((ushort)1, positions);
+                                AxisControl.LoadY2.SetPosCompare(1, positions);
                                 AxisPosPrint.PrintXY1Y2CurrentPos("已运动到料仓拍照位上方", GetClassName());
                                 flowStep = EProductLocationFlowStep.到料仓拍照结束位;
                             }
