@@ -32,7 +32,7 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
         private CalibResult calibResult = new CalibResult();
         private int calibNum = 1;
         /// <summary>
-        /// This spacing is used for photo positions and must match the 10 used when stamping.
+        /// This spacing is used both when stamping and for the photo positions.
         /// </summary>
         private double xspace = 10;//不同压印尼位置之间的间距
         private int nozzleIndex = 1;//当前计算的吸嘴
@@ -193,10 +193,10 @@ namespace Seldanor.MotionPlat.Flow.NormalFlow
                             break;
 
                         case ECalibrationFlowStep.到压印尼位上方:
-                            // Each stamping round moves 10 along X, so the three rounds leave
-                            // separate imprints. The photo position steps by xspace, so the two
-                            // spacings have to stay equal or the camera will miss the imprint.
-                            targetPos.X = GlobalVar.PressInkpadX + (calibNum - 1) * 10;
+                            // Each stamping round moves xspace along X, so the three rounds leave
+                            // separate imprints; the photo position steps by the same xspace, so
+                            // the camera finds each imprint.
+                            targetPos.X = GlobalVar.PressInkpadX + (calibNum - 1) * xspace;
                             targetPos.Y1 = GlobalVar.StockSideY1;
                             targetPos.Y2 = GlobalVar.PressInkpadY2;
                             if (GroupAxisMove.XY1Y2MovePos(targetPos, GlobalVar.WholeSpeed))
