@@ -39,18 +39,18 @@ namespace Seldanor.MotionPlat.Commom
                     {
                         // The alarm IDs 1016, 1017 and 1018 belong to the X, Y1 and Y2 axes; each
                         // needs a row in the alarm sheet, or the dialog receives null.
-                        alarm = AlarmCollection.Get(1018);
+                        alarm = AlarmCollection.Get(AlarmConstID.LoadY2运动异常报警);
                     }
 
                 }
                 else
                 {
-                    alarm = AlarmCollection.Get(1017);
+                    alarm = AlarmCollection.Get(AlarmConstID.LoadY1运动异常报警);
                 }
             }
             else
             {
-                alarm = AlarmCollection.Get(1016);
+                alarm = AlarmCollection.Get(AlarmConstID.LoadX运动异常报警);
             }
             Msgbox.ShowDialog(alarm, EButtonType.Retry);
             return false;
@@ -77,7 +77,7 @@ namespace Seldanor.MotionPlat.Commom
             }
             else
             {
-                var alarm = AlarmCollection.Get(1026).Transform(error.ToString());
+                var alarm = AlarmCollection.Get(AlarmConstID.TakeTrayX运动异常报警).Transform(error.ToString());
                 Msgbox.ShowDialog(alarm, EButtonType.Retry);
                 return false;
             }
