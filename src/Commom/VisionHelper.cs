@@ -18,12 +18,12 @@ public static class VisionHelper
         // Each vision scene gets its own name and number. SideCameraVision and
         // loadTakeProductVision are exposed publicly; the other scenes are reached through Grab.
         sideCameraVision.Init("SideCameraVision", 6081);
-        loadTakeProductVision.Init("loadTakeProductVision", 6051);
-        trayHasProductCheckVision.Init("trayHasProductCheck", 6052);
-        oneGrabOneVision.Init("OneGrabOne", 6055);
-        trayLocationVision.Init("trayLocation", 6056);
-        nozzleCalibVision.Init("nozzleCalib", 6057);
-        fixtureDumpProductVision.Init("fixtureDumpProductVision", 6058);
+        loadTakeProductVision.Init("loadTakeProductVision", (int)EVisionScene.OneGrabFour);
+        trayHasProductCheckVision.Init("trayHasProductCheck", (int)EVisionScene.HaveOrNot);
+        oneGrabOneVision.Init("OneGrabOne", (int)EVisionScene.SingleScanBarcode);
+        trayLocationVision.Init("trayLocation", (int)EVisionScene.TrayLocation);
+        nozzleCalibVision.Init("nozzleCalib", (int)EVisionScene.NozzleCalib);
+        fixtureDumpProductVision.Init("fixtureDumpProductVision", (int)EVisionScene.FixtureDumpProduct);
         
     }
 
