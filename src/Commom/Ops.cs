@@ -109,20 +109,20 @@ public class Ops
     {
        var db= new SqliteHelper(false);
        var t = typeof(GlobalVar);
-       var flags = t.GetProperties();
-       foreach (var flag in flags)
+       var properties = t.GetProperties();
+       foreach (var property in properties)
        {
-           ParameterInitAttribute initAttribute = (ParameterInitAttribute)flag.GetCustomAttribute(typeof(ParameterInitAttribute));
+           ParameterInitAttribute initAttribute = (ParameterInitAttribute)property.GetCustomAttribute(typeof(ParameterInitAttribute));
            if (initAttribute != null)
            {
                string sql = "select * from SysParameter where fieldname=@fieldname";
-               var dtDb = db.GetDataTable(sql, new SQLiteParameter("@fieldname", flag.Name));
+               var dtDb = db.GetDataTable(sql, new SQLiteParameter("@fieldname", property.Name));
                if (dtDb == null || dtDb.Rows.Count == 0)
                {
                    string sql2 =
                        "insert into SysParameter(fieldname,fieldtype,fieldvalue,Desc,category,enable) values(@fieldname,@fieldtype,@fieldvalue,@desc,@category,1)";
                    db.ExecuteNonQuery(sql2,
-                       new SQLiteParameter("@fieldname", flag.Name),
+                       new SQLiteParameter("@fieldname", property.Name),
                        new SQLiteParameter("@fieldtype", $"{initAttribute.FieldType}"),
                        new SQLiteParameter("@fieldvalue", $"{initAttribute.FieldValue}"),
                        new SQLiteParameter("@desc", $"{initAttribute.Desc}"),
@@ -299,7 +299,7 @@ public class Ops
         foreach (var s in axies)
         {
             ret = AxisControl.GetAxis(s).IsArrived(ref arrived);
-            if (ret > 0)
+            if (ret > ErrorCode.Success)
             {
                 return false;
             }
@@ -320,7 +320,7 @@ public class Ops
         foreach (var axis in axies)
         {
             ret = axis.IsArrived(ref arrived);
-            if (ret > 0)
+            if (ret > ErrorCode.Success)
             {
                 return false;
             }
