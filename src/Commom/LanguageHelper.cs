@@ -80,11 +80,10 @@ namespace Seldanor.MotionPlat.Commom
             if (item != null)
             {
                 resources.ApplyResources(item, item.Name);
-                ToolStripMenuItem m = item;
-                if (m.DropDownItems.Count > 0)
+                if (item.DropDownItems.Count > 0)
                 {
                     // Separators and other non-menu items are skipped by OfType.
-                    foreach (ToolStripMenuItem mitem in m.DropDownItems.OfType<ToolStripMenuItem>())
+                    foreach (ToolStripMenuItem mitem in item.DropDownItems.OfType<ToolStripMenuItem>())
                     {
                         Loading(mitem, resources);
                     }
