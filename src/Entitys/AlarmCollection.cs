@@ -18,7 +18,7 @@ namespace Seldanor.MotionPlat.Entitys
         /// <summary>
         /// 报警名称和ID对应
         /// </summary>
-        private static Dictionary<string, int> names2id2;
+        private static Dictionary<string, int> names2id;
 
         /// <summary>
         /// The static constructor loads the spreadsheet on first use of this class, so a missing or
@@ -27,7 +27,7 @@ namespace Seldanor.MotionPlat.Entitys
         static AlarmCollection()
         {
             alarmDic = new Dictionary<int, AlarmEntity>();
-            names2id2 = new Dictionary<string, int>();
+            names2id = new Dictionary<string, int>();
             Load();
         }
 
@@ -37,7 +37,7 @@ namespace Seldanor.MotionPlat.Entitys
         public static void Load()
         {
             alarmDic.Clear();
-            names2id2.Clear();
+            names2id.Clear();
             XSSFWorkbook xssfworkbook;
             FileStream file = File.Open("Taltelor 报警文本(中英韩).xlsx", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             try
@@ -103,9 +103,9 @@ namespace Seldanor.MotionPlat.Entitys
                                             alarmDic.Add(alarm.AlarmID, alarm);
                                             // A null title throws here and the row is dropped by
                                             // the catch, after its ID has already been added.
-                                            if (!names2id2.ContainsKey(alarm.Titile))
+                                            if (!names2id.ContainsKey(alarm.Titile))
                                             {
-                                                names2id2.Add(alarm.Titile, alarm.AlarmID);
+                                                names2id.Add(alarm.Titile, alarm.AlarmID);
                                             }
                                         }
                                     }
@@ -146,9 +146,9 @@ namespace Seldanor.MotionPlat.Entitys
         /// <returns></returns>
         public static AlarmEntity Get(string _alarmName)
         {
-            if (names2id2.ContainsKey(_alarmName))
+            if (names2id.ContainsKey(_alarmName))
             {
-                return Get(names2id2[_alarmName]);
+                return Get(names2id[_alarmName]);
             }
             return null;
         }
