@@ -80,7 +80,7 @@ namespace Seldanor.MotionPlat.Entitys
                                         }
                                         else if (cell.CellType == CellType.String)
                                         {
-                                            alarm.AlarmID = int.Parse(cell.StringCellValue.ToString().Trim());
+                                            alarm.AlarmID = int.Parse(cell.StringCellValue.Trim());
                                         }
                                         cell = row.GetCell(1);
                                         if (cell != null)
