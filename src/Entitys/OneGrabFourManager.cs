@@ -55,8 +55,7 @@ namespace Seldanor.MotionPlat.Entitys
         public void DealGrabResult(int grabSlotIndex, int resultIndex, VisionResult vr) {
         
             //计算
-            OneGrabFourResult oneGrabFourResult = new OneGrabFourResult();
-            oneGrabFourResult = GetResult(resultIndex);
+            OneGrabFourResult oneGrabFourResult = GetResult(resultIndex);
             oneGrabFourResult.SlotIndex = GetSlotIndex(grabSlotIndex, resultIndex);
             oneGrabFourResult.HasProduct = vr.Result;
             oneGrabFourResult.SN = vr.SN;
@@ -96,7 +95,7 @@ namespace Seldanor.MotionPlat.Entitys
             {
                 var r = row + i / 2;
                 var c = col + i % 2;
-                ints[i] = ((r-1)) * total + c;
+                ints[i] = (r-1) * total + c;
             }
             return ints[resultIndex - 1];
         }
