@@ -132,9 +132,7 @@ namespace Seldanor.MotionPlat.Entitys
             {
                 // Each item after the header begins with a comma left over from the split on '#',
                 // so its result code is the second field; trailing commas are removed.
-                string visionResultTrimEndedEndWithComma = item.TrimEnd(',');
-
-                string[] items = visionResultTrimEndedEndWithComma.Split(',');
+                string[] items = item.TrimEnd(',').Split(',');
                 // The header field (or the empty one before a leading '#') has no result code and
                 // takes no entry; items past the sixteenth have no entry either.
                 if (items.Length < 2)
