@@ -102,7 +102,7 @@ namespace Seldanor.MotionPlat.Entitys
                                             }
                                             Thread.Sleep(500);
                                             string msg = $"Register#1$";
-                                            int re = clientSocket.Send(Encoding.ASCII.GetBytes(msg));
+                                            clientSocket.Send(Encoding.ASCII.GetBytes(msg));
                                             MessageQueue.Instance.Insert("<<< " + "ip:" + ipEndPoint.Address.ToString() + ",port:" + ipEndPoint.Port.ToString() + "," + msg);
 
                                             tf.SetSocket(socket);
