@@ -79,7 +79,7 @@ namespace Seldanor.MotionPlat.Entitys.Trays
             {
                 foreach (System.Data.DataRow item in dt.Rows)
                 {
-                    // Status 1 marks a slot as usable (Normal); any other stored value disables
+                    // Status 1 marks a slot as usable (Ok); any other stored value disables
                     // it.
                     if (item["status"].ToString() == "1")
                     {
