@@ -91,16 +91,16 @@ namespace Seldanor.MotionPlat.SysConfig
         {
             // Each child's Tag is used as the input signal name; a control in groupBox3 without a
             // Tag throws here, so every sensor button must carry one.
-            foreach (Control var in groupBox3.Controls)
+            foreach (Control item in groupBox3.Controls)
             {
-                var tag = var.Tag.ToString() ?? "";
+                var tag = item.Tag.ToString() ?? "";
                 if (Ops.IsOn(tag, false))
                 {
-                    var.BackColor = System.Drawing.Color.Lime;
+                    item.BackColor = System.Drawing.Color.Lime;
                 }
                 else
                 {
-                    var.BackColor = System.Drawing.Color.FromArgb(56, 56, 56);
+                    item.BackColor = System.Drawing.Color.FromArgb(56, 56, 56);
                 }
             }
         }
