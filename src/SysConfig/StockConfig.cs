@@ -275,8 +275,8 @@ namespace Seldanor.MotionPlat.SysConfig
                 {
                     // In groupBox9 the whole Tag is one key. The groups below split on '|' because
                     // their Tags can name a clamp/open pair.
-                    string ioKey2 = string.Format(item.Tag.ToString(), item.Text);
-                    if (Ops.IsOutOn(ioKey2))
+                    string ioKey = string.Format(item.Tag.ToString(), item.Text);
+                    if (Ops.IsOutOn(ioKey))
                     {
                         item.BackColor = System.Drawing.Color.Lime;
                     }
