@@ -219,8 +219,7 @@ namespace Seldanor.MotionPlat.SysConfig
         /// </summary>
         private void StockControl_Load(object sender, EventArgs e)
         {
-            string tmpName = GlobalUser.UserName;
-            if (tmpName == "Vender")
+            if (GlobalUser.UserName == "Vender")
             {
 
                 groupBox7.Visible = true;
