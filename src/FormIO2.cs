@@ -20,7 +20,7 @@ namespace Seldanor.MotionPlat
         PanelEx menuPanel;
         PanelEx ioPanel;
         TableLayoutPanel menuTable;
-        bool V = true;
+        bool verticalMenu = true;
         InAndOut inout = new InAndOut();
         string m_query = "";
 
@@ -47,15 +47,15 @@ namespace Seldanor.MotionPlat
             m_query = query;
             if (m_query != "")
             {
-                V = false;
+                verticalMenu = false;
             }
             else {
-                V = true;
+                verticalMenu = true;
             }
         }
         private void FormIO2_Load(object sender, EventArgs e)
         {
-            if (!V)
+            if (!verticalMenu)
             {
                 ioPanel.Dock = DockStyle.Fill;
                 inout.Dock = DockStyle.Fill;
@@ -93,19 +93,19 @@ namespace Seldanor.MotionPlat
             //从数据库取出并通过菜单按钮显示
             if (string.IsNullOrEmpty(m_query))
             {
-                // V is set again here from the query, so both constructors end with the same
+                // verticalMenu is set again here from the query, so both constructors end with the same
                 // layout choice before buttons are built.
-                V = true;
+                verticalMenu = true;
                 dt = bll.GetDataTable("select * from io where enable=1 order by sortindex asc");
             }
             else {
-                V = false;
+                verticalMenu = false;
                 // The name filter is a substring match passed as a parameter, so the user's text
                 // is never spliced into the SQL.
                 dt = bll.GetDataTable("select * from io where enable=1 and cardname like @query order by sortindex asc", new SQLiteParameter("@query", "%" + m_query + "%"));
             }
            
-            if (!V)
+            if (!verticalMenu)
             {
                 // One column per card plus a spare one that takes the leftover width; the vertical
                 // layout uses a spare row in the same way.
@@ -182,7 +182,7 @@ namespace Seldanor.MotionPlat
             int MenuPanelWidth = 0;
             // The menu width follows the layout: 170 for the side menu, 400 when the filter puts
             // the menu on top.
-            if (V)
+            if (verticalMenu)
             {
                 MenuPanelWidth = 170;
             }
