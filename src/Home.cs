@@ -558,8 +558,8 @@ namespace Seldanor.MotionPlat
 							// The machine is stopped before the message box is shown, so motion
 							// halts even while the box is waiting.
 							Ops.Stop(false);
-							Msgbox.Show(AlarmCollection.Get(1015), EButtonType.None);
-							MessageQueue.Instance.Warn("前安全门禁已触发," + AlarmCollection.Get(1015).CN);
+							Msgbox.Show(AlarmCollection.Get(AlarmConstID.安全门禁), EButtonType.None);
+							MessageQueue.Instance.Warn("前安全门禁已触发," + AlarmCollection.Get(AlarmConstID.安全门禁).CN);
 						}
 					}
 					else
@@ -570,7 +570,7 @@ namespace Seldanor.MotionPlat
 							MessageQueue.Instance.Warn("安全门禁已解除");
 							// The alarm box is closed by its alarm ID, so it must be the same ID
 							// that was used to show it.
-							Msgbox.CloseBox(AlarmCollection.Get(1015).AlarmID);
+							Msgbox.CloseBox(AlarmCollection.Get(AlarmConstID.安全门禁).AlarmID);
 						}
 					}
 				}				
