@@ -148,10 +148,10 @@ namespace Seldanor.MotionPlat
             lblYield.Text = (tf.Yield * 100.0).ToString("0.00") + "%";
 
 
-            // LastCT is formatted through a double with three decimals, so 12.5 shows as "12.500".
-            if (lblLastCT.Text != (double.Parse(tf.LastCT.ToString()).ToString("0.000")))
+            // LastCT is shown with three decimals, so 12.5 shows as "12.500".
+            if (lblLastCT.Text != tf.LastCT.ToString("0.000"))
             {
-                lblLastCT.Text = double.Parse(tf.LastCT.ToString()).ToString("0.000");
+                lblLastCT.Text = tf.LastCT.ToString("0.000");
             }
 
             if (lblPassCount.Text != tf.PassCount.ToString())
