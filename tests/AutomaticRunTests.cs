@@ -15,6 +15,7 @@ using Seldanor.MotionPlat.Commom;
 using Seldanor.MotionPlat.Entitys;
 using Seldanor.MotionPlat.Flow;
 using Seldanor.MotionPlat.Flow.SubFlow;
+using Seldanor.MotionPlat.Vision;
 using Xunit;
 
 namespace Seldanor.MotionPlat.Tests
@@ -153,11 +154,11 @@ namespace Seldanor.MotionPlat.Tests
             // Slot 1 (the last item) is not located by the grab of its group of sixteen.
             string sixteen = string.Join("#", Enumerable.Range(1, 16).Select(k => k == 16 ? "16,-2,,0,0" : $"{k},0,SN{k},0,0"));
             using (new Handler(productsInInputTray: 1, yieldPercent: 100, vision: false))
-            using (new PlayedVision(6051, c => c == "C" ? "C,0;" : c == "M" && ++sixteenGrabs > 0 ? sixteen + ";" : null))
-            using (new PlayedVision(6055, c => ++singleGrabs > 0 && found ? "M,0,SN1,0,0;" : "M,-2;"))
-            using (new PlayedVision(6052, c => "M,0," + string.Join(",", Enumerable.Repeat("1", 256)) + ";"))
-            using (new PlayedVision(6056, c => "M,0,0,0;"))
-            using (new PlayedVision(6058, c => "M,0,0,0;"))
+            using (new PlayedVision((int)EVisionScene.OneGrabFour, c => c == "C" ? "C,0;" : c == "M" && ++sixteenGrabs > 0 ? sixteen + ";" : null))
+            using (new PlayedVision((int)EVisionScene.SingleScanBarcode, c => ++singleGrabs > 0 && found ? "M,0,SN1,0,0;" : "M,-2;"))
+            using (new PlayedVision((int)EVisionScene.HaveOrNot, c => "M,0," + string.Join(",", Enumerable.Repeat("1", 256)) + ";"))
+            using (new PlayedVision((int)EVisionScene.TrayLocation, c => "M,0,0,0;"))
+            using (new PlayedVision((int)EVisionScene.FixtureDumpProduct, c => "M,0,0,0;"))
             using (new PlayedVision(6081, c => Regex.Replace(c, @"^(M\d)(C|,.*)$", m => m.Groups[2].Value == "C" ? m.Value + ",0;" : m.Groups[1].Value + ",0,0,0;")))
             {
                 Operator.Press("btnStart");
@@ -376,7 +377,7 @@ namespace Seldanor.MotionPlat.Tests
         {
             try
             {
-                using (new TcpClient("127.0.0.1", 6056)) return true;
+                using (new TcpClient("127.0.0.1", (int)EVisionScene.TrayLocation)) return true;
             }
             catch (SocketException)
             {
