@@ -17,7 +17,7 @@ namespace Seldanor.MotionPlat.Vision
         /// Same framing and reply format as the base class: "M,0,dx,dy" for success, "M,-1" for
         /// failure.
         /// </summary>
-        public override void VNozzleCalib_DataRecived(Socket arg1, byte[] arg2)
+        public override void VisionClient_DataRecived(Socket arg1, byte[] arg2)
         {
             foreach (var item in arg2)
             {
@@ -53,7 +53,7 @@ namespace Seldanor.MotionPlat.Vision
                             result.OffsetY = double.Parse(visionStr[3], CultureInfo.InvariantCulture);
                         }
 
-                        NozzleCalibReciveEvent.Set();
+                        ReceiveEvent.Set();
                     }
 
                     reciveBuffer.Clear();

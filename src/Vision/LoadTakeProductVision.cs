@@ -26,7 +26,7 @@ namespace Seldanor.MotionPlat.Vision
         static List<VisionResult> visionResultList = new List<VisionResult>();
         private string data = string.Empty;
         private bool reciveData = false;
-        public override void VNozzleCalib_DataRecived(Socket arg1, byte[] arg2)
+        public override void VisionClient_DataRecived(Socket arg1, byte[] arg2)
         {
             // Bytes arriving while no request is outstanding are dropped and never buffered.
             if (reciveData)
@@ -70,7 +70,7 @@ namespace Seldanor.MotionPlat.Vision
             visionGrabEvent.Reset();
             // Set before Send, so a reply that comes at once is buffered.
             reciveData = true;
-            int sendSuccess = vNozzleCalib.Send("C;");
+            int sendSuccess = visionClient.Send("C;");
             if (sendSuccess > 0)
             {
                 if (visionGrabEvent.WaitOne(timeout))
@@ -98,7 +98,7 @@ namespace Seldanor.MotionPlat.Vision
             result = null;
             visionGrabEvent.Reset();
             reciveData = true;
-            int sendSuccess = vNozzleCalib.Send("M;");
+            int sendSuccess = visionClient.Send("M;");
             if (sendSuccess > 0)
             {
                 if (visionGrabEvent.WaitOne(timeout))
@@ -135,7 +135,7 @@ namespace Seldanor.MotionPlat.Vision
             result = null;
             visionGrabEvent.Reset();
             reciveData = true;
-            int sendSuccess = vNozzleCalib.Send("M;");
+            int sendSuccess = visionClient.Send("M;");
             if (sendSuccess > 0)
             {
                 MessageQueue.Instance.Insert(" <<< M;");

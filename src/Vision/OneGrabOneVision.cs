@@ -12,7 +12,7 @@ namespace Seldanor.MotionPlat.Vision
     {
         private string data = string.Empty;
 
-        public override void VNozzleCalib_DataRecived(Socket arg1, byte[] arg2)
+        public override void VisionClient_DataRecived(Socket arg1, byte[] arg2)
         {
             foreach (var item in arg2)
             {
@@ -32,7 +32,7 @@ namespace Seldanor.MotionPlat.Vision
                     else
                     {
                         // Any reply other than the bare acknowledgement counts as the result.
-                        NozzleCalibReciveEvent.Set();
+                        ReceiveEvent.Set();
                     }
                     reciveBuffer.Clear();
                 }
@@ -44,11 +44,11 @@ namespace Seldanor.MotionPlat.Vision
             // Cleared first so a timeout never shows a stale reply in data.
             data = "";
             result = null;
-            NozzleCalibReciveEvent.Reset();
-            int sendSuccess = vNozzleCalib.Send("M;");
+            ReceiveEvent.Reset();
+            int sendSuccess = visionClient.Send("M;");
             if (sendSuccess > 0)
             {
-                if (NozzleCalibReciveEvent.WaitOne(timeout))
+                if (ReceiveEvent.WaitOne(timeout))
                 {
                     MessageQueue.Instance.Insert("收到视觉结果:" + data);
                     return data;

@@ -22,7 +22,7 @@ namespace Seldanor.MotionPlat.Vision
         static List<VisionResult> visionResultList = new List<VisionResult>();
         private string data = string.Empty;
         private bool reciveData = false;
-        public override void VNozzleCalib_DataRecived(Socket arg1, byte[] arg2)
+        public override void VisionClient_DataRecived(Socket arg1, byte[] arg2)
         {
             // Matches a clear acknowledgement such as "M2C,0", where the digit is the fixture
             // index.
@@ -70,7 +70,7 @@ namespace Seldanor.MotionPlat.Vision
         {
             visionGrabEvent.Reset();
             string cmd = $"M{fixtureIndex}C;";
-            int sendSuccess = vNozzleCalib.Send(cmd);
+            int sendSuccess = visionClient.Send(cmd);
             if (sendSuccess > 0)
             {
                 MessageQueue.Instance.Insert(" <<< " + cmd);
@@ -99,7 +99,7 @@ namespace Seldanor.MotionPlat.Vision
             // command is split.
             string cmd = $"M{fixtureIndex},{sn};";
             MessageQueue.Instance.Insert(" <<< " + cmd);
-            int sendSuccess = vNozzleCalib.Send(cmd);
+            int sendSuccess = visionClient.Send(cmd);
         }
 
     }

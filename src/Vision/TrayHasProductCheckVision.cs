@@ -10,7 +10,7 @@ namespace Seldanor.MotionPlat.Vision
 {
     public class TrayHasProductCheckVision:BaseVision
     {
-		public override void VNozzleCalib_DataRecived(Socket arg1, byte[] arg2)
+		public override void VisionClient_DataRecived(Socket arg1, byte[] arg2)
 		{
 			foreach (var item in arg2)
 			{
@@ -43,7 +43,7 @@ namespace Seldanor.MotionPlat.Vision
 							result.Products = recive.Replace("M,0,",""). Replace(",", "");
 						}
 
-						NozzleCalibReciveEvent.Set();
+						ReceiveEvent.Set();
 					}
 
 					reciveBuffer.Clear();
@@ -63,12 +63,12 @@ namespace Seldanor.MotionPlat.Vision
             // This camera uses light source 2, while the base Grab uses light source 1.
             Commom.Ops.On("光源2");
             result = null;
-			NozzleCalibReciveEvent.Reset();
+			ReceiveEvent.Reset();
 			// The command parameter is ignored; this override always sends "M;".
-			int sendSuccess = vNozzleCalib.Send("M;");
+			int sendSuccess = visionClient.Send("M;");
 			if (sendSuccess > 0)
 			{
-				if(NozzleCalibReciveEvent.WaitOne(timeout))
+				if(ReceiveEvent.WaitOne(timeout))
 				{
 					MessageQueue.Instance.Insert("收到视觉结果:"+JsonConvert.SerializeObject(result));
                     Commom.Ops.Off("光源2");

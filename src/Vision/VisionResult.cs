@@ -48,8 +48,8 @@ namespace Seldanor.MotionPlat.Vision
         /// </summary>
         protected VisionResult result = new VisionResult();
 
-        protected Seldanor.Framework.TcpClientHelper vNozzleCalib = new TcpClientHelper();
-        protected ManualResetEvent NozzleCalibReciveEvent = new ManualResetEvent(false);
+        protected Seldanor.Framework.TcpClientHelper visionClient = new TcpClientHelper();
+        protected ManualResetEvent ReceiveEvent = new ManualResetEvent(false);
         /// <summary>
         /// Holds bytes between ';' terminators across receive calls, so a reply split over packets
         /// is rebuilt whole.
@@ -60,24 +60,24 @@ namespace Seldanor.MotionPlat.Vision
             this.Name = name;
 			// Handlers are attached after Connect, so a connect event raised during Connect is not
 			// logged here.
-			vNozzleCalib.Connect("127.0.0.1", port);
-			this.vNozzleCalib.OnConnected += VNozzleCalib_OnConnected;
-			this.vNozzleCalib.OnDisconnected += VNozzleCalib_OnDisconnected;
-			this.vNozzleCalib.DataRecived += VNozzleCalib_DataRecived;
+			visionClient.Connect("127.0.0.1", port);
+			this.visionClient.OnConnected += VisionClient_OnConnected;
+			this.visionClient.OnDisconnected += VisionClient_OnDisconnected;
+			this.visionClient.DataRecived += VisionClient_DataRecived;
 		}
 
 
 
-		private void VNozzleCalib_OnDisconnected(Socket obj)
+		private void VisionClient_OnDisconnected(Socket obj)
 		{
 			MessageQueue.Instance.Insert(this.Name + " vision disconnect");
 		}
 
-		private void VNozzleCalib_OnConnected(System.Net.Sockets.Socket obj)
+		private void VisionClient_OnConnected(System.Net.Sockets.Socket obj)
 		{
 			MessageQueue.Instance.Insert(this.Name + " vision connect success");
 		}
-		public virtual void VNozzleCalib_DataRecived(System.Net.Sockets.Socket arg1, byte[] arg2)
+		public virtual void VisionClient_DataRecived(System.Net.Sockets.Socket arg1, byte[] arg2)
 		{
 			foreach (var item in arg2)
 			{
@@ -117,7 +117,7 @@ namespace Seldanor.MotionPlat.Vision
 						}
 
 						// Set only after result is filled, so Grab never sees a half-built result.
-						NozzleCalibReciveEvent.Set();
+						ReceiveEvent.Set();
 					}
 
 					reciveBuffer.Clear();
@@ -137,21 +137,21 @@ namespace Seldanor.MotionPlat.Vision
             Commom.Ops.On("光源1");
             // Cleared before sending so a stale result from an earlier shot is not returned.
             result = null;
-			NozzleCalibReciveEvent.Reset();
+			ReceiveEvent.Reset();
             int sendSuccess = 0;
             if (string.IsNullOrEmpty(command))
             {
-                sendSuccess = vNozzleCalib.Send("M;");
+                sendSuccess = visionClient.Send("M;");
             }
             else
             {
                 // Unlike the default "M;", a custom command is sent as given, so the caller must
                 // add the ';' terminator.
-                sendSuccess = vNozzleCalib.Send(command ?? "");
+                sendSuccess = visionClient.Send(command ?? "");
             }
 			if (sendSuccess > 0)
 			{
-				if (NozzleCalibReciveEvent.WaitOne(timeout))
+				if (ReceiveEvent.WaitOne(timeout))
 				{
 					MessageQueue.Instance.Insert("收到视觉结果:" + JsonConvert.SerializeObject(result));
                     Commom.Ops.Off("光源1");
@@ -173,9 +173,9 @@ namespace Seldanor.MotionPlat.Vision
         /// </summary>
         public virtual int Send(string msg)
         {
-            if (vNozzleCalib.IsConnected)
+            if (visionClient.IsConnected)
             {
-               return vNozzleCalib.Send(msg);
+               return visionClient.Send(msg);
             }
             return -1;
         }
