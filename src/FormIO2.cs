@@ -93,8 +93,8 @@ namespace Seldanor.MotionPlat
             //从数据库取出并通过菜单按钮显示
             if (string.IsNullOrEmpty(m_query))
             {
-                // verticalMenu is set again here from the query, so both constructors end with the same
-                // layout choice before buttons are built.
+                // verticalMenu is set again here from the query, so both constructors end with the
+                // same layout choice before buttons are built.
                 verticalMenu = true;
                 dt = bll.GetDataTable("select * from io where enable=1 order by sortindex asc");
             }
